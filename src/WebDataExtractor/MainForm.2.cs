@@ -19,9 +19,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using Slaks.Web.Parser;
-using Slaks.Web.Parser.searchEngine;
-using Slaks.Web.Parser.searchEngine.root;
-using Slaks.Web.Parser.searchEngine.extractors;
 using WebDataExtractor;
 using System.Data;
 
@@ -35,6 +32,12 @@ namespace WebDataExtractor
         /// </summary>
         [DllImport("wininet", CharSet = CharSet.Auto)]
         public static extern string InternetConnect(ref string hInternet, string lpszServerName, string nServerPort, string lpszUsername, string lpszPassword, string dwService, string dwFlags, string dwContext);
+
+        [DllImport("wininet")]
+        public static extern int InternetGetConnectedState(ref int lpdwFlags, int dwReserved);
+
+        [DllImport("wininet")]
+        public static extern int InternetAutodial(int dwFlags, int dwReserved);
 
         // Methods
         private void savebtnts_Phones_Click(object sender, System.EventArgs e)

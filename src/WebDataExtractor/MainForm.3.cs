@@ -17,10 +17,8 @@ using System.IO;
 using System.Web;
 using System.Runtime.InteropServices;
 using System.Threading;
-using HtmlParser1;
-using Slaks.Web.Utilities;
+using Priledex;
 using Slaks.Web.Parser;
-using WindowsHook.WebDataExtracter;
 
 
 namespace WebDataExtractor

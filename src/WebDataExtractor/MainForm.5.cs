@@ -27,16 +27,13 @@ using Slaks.Web.Parser;
 
 using System.Timers;
 using System.Security.Cryptography;
-using Solrizo;
 using System.Runtime.InteropServices;
 using WebDataExtractor;
 using SelsaVel;
-using LicenseDNA;
-using WebDataExtractor.RunningLog;
 using System.Data.OleDb;
 using LiteLib;
 using DomainWalkerDemo;
-using CbtHook;
+using Priledex;
 
 
 namespace WebDataExtractor

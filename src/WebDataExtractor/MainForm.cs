@@ -17,16 +17,7 @@ using System.Text;
 using Microsoft.Win32;
 using System.Threading;
 using LiteLib;
-using Slaks.Web.Parser.GoogleParser;
-using Slaks.Web.Parser.YahooParser;
-using Slaks.Web.Parser.HtmlParser;
-using Slaks.Web.Parser.AltVistaParser;
-using Slaks.Web.Parser.AskParser;
-using Slaks.Web.Parser.NetscapeParser;
-using Slaks.Web.Parser.MsnParser;
-using Slaks.Web.Parser.AllTheWebParser;
 using System.Web;
-using Slaks.Web.Parser.SearchEngineParser;
 using System.Net.NetworkInformation;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
@@ -36,7 +27,6 @@ using WebDataExtractor.Properties;
 using System.Web.Security;
 using WebDataExtractor;
 using System.Security.Principal;
-using LicenseDNA;
 
 
 
@@ -47,6 +37,180 @@ namespace WebDataExtractor
 {
     public partial class MainForm : System.Windows.Forms.Form
 	{
+        public MainForm()
+        {
+            InitializeComponent();
+            m_wcSpider = new Priledex.WebCrawler();
+            m_wcSpider.Load_Progress += m_wcSpider_Load_Progress;
+            m_wcSpider.LoadStatus += m_wcSpider_LoadStatus;
+            m_wcSpider.NewPage += m_wcSpider_NewPage;
+            m_wcSpider.Queueing += m_wcSpider_Queueing;
+            m_wcSpider.PageText += m_wcSpider_PageText;
+            m_wcSpider.PageComplete += m_wcSpider_PageComplete;
+            m_wcSpider.LogError += webWagon_LogError;
+            m_Index = new Index();
+            IndexUrls = m_Index;
+            ramCounter = new PerformanceCounter("Memory", "Available MBytes");
+            cpuCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total");
+        }
+
+        #region Fields
+
+        private Priledex.WebCrawler m_wcSpider;
+        private Index m_Index;
+        private Index IndexUrls;
+        private PerformanceCounter ramCounter;
+        private PerformanceCounter cpuCounter;
+        private WordListForm WLF;
+
+        private Thread threadParse;
+        private Thread KeywordThread;
+        private Thread[] threadsRun = new Thread[200];
+        private EventWaitHandle m_GoEvent;
+        private WaitHandle[] m_FinishEventWaitVector;
+        private System.Windows.Forms.Timer UpdateSearchTimer;
+
+        // ParseUri1's workers lock the start address, so it is never null.
+        private string parseUrl = "";
+        private string Keywordbase = "";
+        private string BaseFullUrls = "Base URL";
+        private bool StopValue;
+        private bool ThreadsRunning;
+        private bool SearchItemCondition;
+        private bool Search_ItemCondition;
+        private bool keyword_Urls;
+        private bool Condition_Check;
+        private bool E_Metatags, E_SiteBody, E_Emails, E_Phones, E_Faxes, E_Urls;
+        private int Title_Lenth, Description_Lenth, Keywords_Lenth, Body_Lenth;
+
+        private DateTime requestStart = DateTime.Now;
+        private DateTime PauseDT;
+        private DateTime m_tmStarted;
+        private DateTime m_tmFetchTime = DateTime.MinValue;
+        private int in_count, out_count, gridCount;
+        private int ItemCount, keywordCount, keywordCount1, linksNumber_count, NoofLinksRetriving;
+        private string strStatus = "";
+        private string TpMetatagtext;
+        private string ContentType;
+
+        // The page fields the crawler's handlers and ParseUri1 fill.
+        private string Body = "";
+        private string Title = "";
+        private string keywords = "";
+        private string Description = "";
+        private string BodyLengh = "";
+        private string TmpFilename;
+        private string avgspeed;
+        private string nTimeOut = "";
+
+        // Backing fields of the properties.
+        private int njobsInValue;
+        private float nAvgSpeed;
+        private float nFreeMemory;
+        private int nCPUUsage;
+        private bool bKeepAlive;
+        private int nURLCount;
+        private bool bKeepSameServer;
+        private string[] strExcludeWords;
+        private int nWebDepth;
+        private int nByteCount;
+        private int nFileCount;
+        private string strDownloadfolder;
+        private string[] strExcludeFiles;
+        private bool bAllMIMETypes;
+        private string strMIMETypes;
+        // LogUri shows URLs only while this is above 0.
+        private int nLastRequestCount = 1;
+        private int nRequestTimeout;
+        private int nSleepFetchTime;
+        private int nSleepConnectTime;
+        private string[] strExcludeHosts;
+        private int nErrorCount;
+        private int nThreadCount;
+        private int nSiteProcessCount;
+        private int a_nCountUrls;
+        private int nFirstTimeCheckConnection;
+        private Hashtable n_DomainTree = new Hashtable();
+        private ArrayList n_allDomains = new ArrayList();
+        private int m_nMaxDepth;
+        private string m_strStartUrl = "";
+        private int m_nPause;
+        private int m_nTimeout;
+        private string m_strAgent = "";
+        private string m_strReferer = "";
+        private string m_strContent = "";
+        private string m_strError = "";
+        private System.Net.HttpStatusCode m_httpStatusCode;
+        private System.Net.CookieContainer CookieCont = new System.Net.CookieContainer();
+
+        // Each holds the session's one Emails, Phones or Faxes extractor, so that clearing it
+        // starts the next session with one that has reported nothing yet.
+        private ArrayList a_Emails = new ArrayList();
+        private ArrayList a_Phones = new ArrayList();
+        private ArrayList a_Faxes = new ArrayList();
+        private ArrayList a_duplicateDomains = new ArrayList();
+        private ArrayList a_Urls = new ArrayList();
+        private ArrayList a_urls = new ArrayList();
+        private ArrayList a_SitesProcessedUrls = new ArrayList();
+        private ArrayList array = new ArrayList();
+        private ArrayList m_Threads = new ArrayList();
+        private ArrayList reducedLinks = new ArrayList();
+        private ArrayList RedusedMetaTags = new ArrayList();
+        private ArrayList allMetatags = new ArrayList();
+        private ArrayList MetatagsCount = new ArrayList();
+        private ArrayList Remove_ContainUrls = new ArrayList();
+        private ArrayList UriContainArray = new ArrayList();
+        private Queue queueURLS = new Queue();
+        private UrlStorage urlStorage = new UrlStorage();
+
+        // What the save dialogs chose.
+        private string saveMetatagPath = "";
+        private string saveEmailPath = "";
+        private string savePhonePath = "";
+        private string saveFaxPath = "";
+        private string saveUrlsPath = "";
+        private string saveformat_metatags, saveformat_emails, saveformat_phones, saveformat_fax, saveformat_urls;
+        private int save_First;
+        private bool allRows;
+        private bool selectedrows;
+
+        #endregion
+
+        public delegate void SesessionDelegate(string Id, string Depth, string Action, string URL, string Bytes, string Persantage);
+
+        public void GetEmailTags(string content, Uri url)
+        {
+            if (a_Emails.Count == 0)
+                a_Emails.Add(new Emails());
+            ((Emails)a_Emails[0]).GetEmailTags(content, url, this);
+        }
+
+        public void GetPhoneTags(string content, Uri url)
+        {
+            if (a_Phones.Count == 0)
+                a_Phones.Add(new Phones());
+            ((Phones)a_Phones[0]).GetPhoneTags(content, url.AbsoluteUri, this);
+        }
+
+        public void GetFaxTags(string content, Uri url)
+        {
+            if (a_Faxes.Count == 0)
+                a_Faxes.Add(new Faxes());
+            ((Faxes)a_Faxes[0]).GetFaxTags(content, url.AbsoluteUri, this);
+        }
+
+        /// <summary>
+        /// Reads the stream to its end in blocks of initialLength bytes and returns what it read.
+        /// </summary>
+        public static byte[] ReadFully(System.IO.Stream stream, int initialLength, Uri url)
+        {
+            System.IO.MemoryStream data = new System.IO.MemoryStream();
+            byte[] buffer = new byte[initialLength];
+            for (int read; (read = stream.Read(buffer, 0, buffer.Length)) > 0; )
+                data.Write(buffer, 0, read);
+            return data.ToArray();
+        }
+
 
 
         #region All Method

@@ -9,6 +9,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.Threading;
+using static WebDataExtractor.MainForm;
 
 namespace WebDataExtractor
 {
