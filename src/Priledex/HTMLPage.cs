@@ -18,12 +18,13 @@ namespace Priledex
 		{
 			foreach (HtmlMeta meta in MetatagParser.Parse(source))
 			{
+				string content = meta.Content.Trim();
 				switch (meta.Name.ToLower())
 				{
-					case "body": Text = meta.Content; break;
-					case "title": Title = meta.Content; break;
-					case "keywords": keywords = meta.Content; break;
-					case "description": description = meta.Content; break;
+					case "body": Text = content; break;
+					case "title": Title = content; break;
+					case "keywords": keywords = content; break;
+					case "description": description = content; break;
 				}
 			}
 		}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WebDataExtractor.Tests
+{
+    /// <summary>
+    /// A main window running on a UI thread of its own, as Program runs it. A watcher answers the
+    /// message boxes it shows (from Answers, else OK) and records their texts, accepts folder
+    /// dialogs with Folder (cancels them when it is null), and hands any other dialog to OnDialog
+    /// (closes it when that is null).
+    /// </summary>
+    sealed class RunningForm : IDisposable
+    {
+        public MainForm Form;
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        public string Folder;
+        public Action<Form> OnDialog;
+        readonly List<string> messages = new List<string>();
+        readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly Thread ui;
+        volatile bool running = true;
+
+        public RunningForm()
+        {
+            var shown = new ManualResetEvent(false);
+            ui = new Thread(() =>
+            {
+                Form = new MainForm();
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(shown.WaitOne(30000));
+            new Thread(Watch) { IsBackground = true }.Start();
+        }
+
+        public string[] Messages { get { lock (messages) return messages.ToArray(); } }
+
+        public void On(Action action) { Form.Invoke(action); }
+
+        public T On<T>(Func<T> func) { return (T)Form.Invoke(func); }
+
+        public T Find<T>(string name) where T : Control
+        {
+            return On(() => (T)Form.Controls.Find(name, true).Single());
+        }
+
+        /// <summary>
+        /// Clicks the tool bar button or menu item of that name on the UI thread; a modal dialog it
+        /// opens is left to the watcher, so the click returns at once.
+        /// </summary>
+        public void Click(string name)
+        {
+            Form.BeginInvoke((Action)(() => Items(Form).Single(i => i.Name == name).PerformClick()));
+        }
+
+        public static IEnumerable<ToolStripItem> Items(Control form)
+        {
+            foreach (ToolStrip strip in form.Controls.OfType<ToolStrip>().Concat(new[] { form.ContextMenuStrip }.Where(s => s != null)))
+                foreach (ToolStripItem item in All(strip.Items))
+                    yield return item;
+        }
+
+        static IEnumerable<ToolStripItem> All(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem)
+                    foreach (ToolStripItem sub in All(((ToolStripDropDownItem)item).DropDownItems))
+                        yield return sub;
+            }
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+
+        public void WaitForMessage(string text, int seconds = 60)
+        {
+            WaitFor(() => Messages.Any(m => m.Contains(text)), seconds);
+        }
+
+        void Watch()
+        {
+            while (running)
+            {
+                Thread.Sleep(50);
+                Form[] forms;
+                try
+                {
+                    forms = Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    continue;
+                }
+                foreach (Form form in forms.Where(f => f != Form && f.Visible && seen.Add(f)))
+                {
+                    try
+                    {
+                        Answer(form);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                }
+            }
+        }
+
+        void Answer(Form form)
+        {
+            if (form.GetType().Name == "MessageBoxForm")
+            {
+                var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                DialogResult answer;
+                lock (messages)
+                {
+                    messages.Add(form.Text + ": " + text);
+                    answer = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                }
+                form.Invoke((Action)(() => form.DialogResult = answer));
+            }
+            else if (form.GetType().Name == "DialogForm")
+            {
+                var dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.Invoke((Action)(() =>
+                {
+                    if (Folder != null)
+                        ((FolderBrowserDialog)dialog).SelectedPath = Folder;
+                    Descendants(form).OfType<Button>().First(b => b.Text == (Folder != null ? "OK" : "Cancel")).PerformClick();
+                }));
+            }
+            else
+                form.Invoke((Action)(() => { if (OnDialog != null) OnDialog(form); else form.Close(); }));
+        }
+
+        public static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Descendants(child))
+                    yield return grandchild;
+            }
+        }
+
+        public void Dispose()
+        {
+            Form.BeginInvoke((Action)(() => Form.Close()));
+            ui.Join(30000);
+            running = false;
+        }
+    }
+}
