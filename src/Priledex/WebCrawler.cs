@@ -4,11 +4,13 @@
  * returns when none is left. Each page is reported through the events in the order it is handled:
  * Request, its loading progress, Load, its text, the parsed page, its links and Complete; a page
  * that fails ends with Error instead. The queue and the set of known addresses outlive a call, so
- * an address is crawled once until the owner clears them.
+ * an address is crawled once until the owner clears them. With a SynchronizingObject, such as the
+ * window that shows the crawl, the events are raised on its thread.
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -43,6 +45,7 @@ namespace Priledex
 		/// Every address queued so far.
 		/// </summary>
 		public HashSet<string> m_qKnown = new HashSet<string>();
+		public ISynchronizeInvoke SynchronizingObject;
 
 		public void CrawlURL(string url)
 		{
@@ -64,7 +67,7 @@ namespace Priledex
 		{
 			string url = uri.AbsoluteUri;
 			int level = uri.Depth;
-			LoadStatus?.Invoke(url, "Request", level);
+			Raise(() => LoadStatus?.Invoke(url, "Request", level));
 			string source;
 			try
 			{
@@ -77,23 +80,23 @@ namespace Priledex
 			{
 				HttpWebResponse response = e.Response as HttpWebResponse;
 				if (response != null)
-					PageComplete?.Invoke(url, (int)response.StatusCode);
+					Raise(() => PageComplete?.Invoke(url, (int)response.StatusCode));
 				else
-					LogError?.Invoke(url, e.Message);
-				LoadStatus?.Invoke(url, "Error", level);
+					Raise(() => LogError?.Invoke(url, e.Message));
+				Raise(() => LoadStatus?.Invoke(url, "Error", level));
 				return;
 			}
-			LoadStatus?.Invoke(url, "Load", level);
-			PageText?.Invoke(source, url);
+			Raise(() => LoadStatus?.Invoke(url, "Load", level));
+			Raise(() => PageText?.Invoke(source, url));
 
 			bool noFollow = (MetatagParser.ParseRobotMetaTags(source) & MetatagParser.RobotHtmlMeta.NoFollow) != 0;
-			NewPage?.Invoke(url, new HTMLPage(source), level, ref noFollow);
+			Raise(() => NewPage?.Invoke(url, new HTMLPage(source), level, ref noFollow));
 
 			ArrayList links = new ArrayList(), others = new ArrayList(), hrefs = new ArrayList();
 			StringParser.getLinks(source, url, ref links, ref others, ref hrefs);
 			foreach (string href in hrefs)
 				links.Remove(href);
-			Queueing?.Invoke(url, level, (string[])hrefs.ToArray(typeof(string)), (string[])links.ToArray(typeof(string)));
+			Raise(() => Queueing?.Invoke(url, level, (string[])hrefs.ToArray(typeof(string)), (string[])links.ToArray(typeof(string))));
 
 			if (level < depth && !noFollow)
 				foreach (string href in hrefs)
@@ -102,7 +105,15 @@ namespace Priledex
 					child.Depth = level + 1;
 					Enqueue(child);
 				}
-			LoadStatus?.Invoke(url, "Complete", level);
+			Raise(() => LoadStatus?.Invoke(url, "Complete", level));
+		}
+
+		void Raise(Action raise)
+		{
+			if (SynchronizingObject != null && SynchronizingObject.InvokeRequired)
+				SynchronizingObject.Invoke(raise, null);
+			else
+				raise();
 		}
 
 		/// <summary>
@@ -116,7 +127,7 @@ namespace Priledex
 				for (int n; (n = stream.Read(buffer, 0, buffer.Length)) > 0; )
 				{
 					body.Write(buffer, 0, n);
-					Load_Progress?.Invoke(url, response.ContentLength, body.Length);
+					Raise(() => Load_Progress?.Invoke(url, response.ContentLength, body.Length));
 				}
 			return Encoding.UTF8.GetString(body.ToArray());
 		}

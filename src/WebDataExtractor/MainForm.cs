@@ -41,6 +41,7 @@ namespace WebDataExtractor
         {
             InitializeComponent();
             m_wcSpider = new Priledex.WebCrawler();
+            m_wcSpider.SynchronizingObject = this;
             m_wcSpider.Load_Progress += m_wcSpider_Load_Progress;
             m_wcSpider.LoadStatus += m_wcSpider_LoadStatus;
             m_wcSpider.NewPage += m_wcSpider_NewPage;

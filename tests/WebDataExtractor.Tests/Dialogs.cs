@@ -26,17 +26,30 @@ namespace WebDataExtractor.Tests
             }
         }
 
+        /// <summary>
+        /// Shows the tab page that holds the button, as a user would, and clicks it.
+        /// </summary>
         public static void Press(Form dialog, string button)
         {
-            ((Button)dialog.Controls.Find(button, true).Single()).PerformClick();
+            Control c = dialog.Controls.Find(button, true).Single();
+            for (Control page = c.Parent; page != null; page = page.Parent)
+                if (page is TabPage)
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            ((Button)c).PerformClick();
         }
 
         /// <summary>
         /// Saves a session through the Session Settings dialog: a plain URL session (nothing to
-        /// extract, no filters, depth 3) with the named controls set as given.
+        /// extract, no filters, no e-mail filter, depth 3) with the named controls set as given.
         /// </summary>
         public static void SaveSession(params object[] namesAndValues)
         {
+            using (var filter = new EmailFilterOption())
+            {
+                filter.Show();
+                Fill(filter, "chbxEachEailMustMatchurlDomain", false);
+                Press(filter, "btnSave");
+            }
             using (var dialog = new SessionSettings())
             {
                 dialog.Show();

@@ -80,19 +80,19 @@ namespace WebDataExtractor.Tests
             }
         }
 
-        public static void WaitFor(Func<bool> condition, int seconds = 60)
+        public static void WaitFor(Func<bool> condition, int seconds = 60, Func<string> seen = null)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-                Assert.True(DateTime.Now < end, "timed out");
+                Assert.True(DateTime.Now < end, "timed out" + (seen == null ? "" : ", having seen: " + seen()));
                 Thread.Sleep(50);
             }
         }
 
         public void WaitForMessage(string text, int seconds = 60)
         {
-            WaitFor(() => Messages.Any(m => m.Contains(text)), seconds);
+            WaitFor(() => Messages.Any(m => m.Contains(text)), seconds, () => string.Join(" | ", Messages));
         }
 
         void Watch()
@@ -146,7 +146,7 @@ namespace WebDataExtractor.Tests
                 }));
             }
             else
-                form.Invoke((Action)(() => { if (OnDialog != null) OnDialog(form); else form.Close(); }));
+                form.BeginInvoke((Action)(() => { if (OnDialog != null) OnDialog(form); else form.Close(); }));
         }
 
         public static IEnumerable<Control> Descendants(Control control)
