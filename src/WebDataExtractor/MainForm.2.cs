@@ -1159,7 +1159,7 @@ namespace WebDataExtractor
                     {
                         // Suspending the thread and disabling timer1 together keeps the
                         // elapsed-time display from running on while the thread is paused.
-                        if (threadParse.ThreadState == ThreadState.Running)
+                        if (threadParse.ThreadState == ThreadState.Running || threadParse.ThreadState == ThreadState.WaitSleepJoin)
                         {
                             threadParse.Suspend();
                             timer1.Enabled = false;
@@ -1226,10 +1226,8 @@ namespace WebDataExtractor
             }
             try 
             {
-                // The keyword is read here from the "SessionSettings-m_searchEnginesCB" key, while
-                // StartExtract reads it from "KeywordTextBox".
                 parseUrl = LiteLib.Settings.GetValue("SessionSettings-URLTextBox", "");
-                this.Keywordbase = LiteLib.Settings.GetValue("SessionSettings-m_searchEnginesCB", "");
+                this.Keywordbase = LiteLib.Settings.GetValue("KeywordTextBox", "");
                 // By operator precedence the test is (both empty) or (both null); only in those
                 // cases is the settings dialog shown.
                 if (parseUrl == "" && Keywordbase == "" || parseUrl == null && Keywordbase == null)
@@ -1334,9 +1332,9 @@ namespace WebDataExtractor
             catch (Exception exception1)
             {
             }
-            // Only a thread whose state is exactly Running is left alone; for no thread or any
-            // other state, a new thread replaces the reference.
-            if (((KeywordThread == null|| KeywordThread.ThreadState == ThreadState.Stopped) || KeywordThread.ThreadState != System.Threading.ThreadState.Running))
+            // A thread that is still alive, resumed above, is left alone; for no thread or an
+            // ended one, a new thread replaces the reference.
+            if (((KeywordThread == null|| KeywordThread.ThreadState == ThreadState.Stopped) || !KeywordThread.IsAlive))
             {
                 SearchItemCondition = true;
                 keyword_Urls = true;
@@ -1381,9 +1379,9 @@ namespace WebDataExtractor
                 catch (Exception exception1)
                 {
                 }
-                // A new RunParser thread is created when none exists or the current one is not
-                // exactly Running, with SearchItemCondition set to false first.
-                if ((threadParse == null || threadParse.ThreadState != System.Threading.ThreadState.Running))
+                // A new RunParser thread is created when none exists or the current one has ended,
+                // with SearchItemCondition set to false first.
+                if ((threadParse == null || !threadParse.IsAlive))
                 {
                     SearchItemCondition = false;
                     threadParse = new Thread(new ThreadStart(RunParser));
