@@ -354,8 +354,11 @@ namespace WebDataExtractor
 					// threadParse is null, the catch just clears it.
 					if(threadParse.IsAlive || threadParse.ThreadState==ThreadState.Running)
 					{					
+						this.Invoke((MethodInvoker)delegate
+						{
 						timer1.Stop();
 						EnableDisableButtons(true);
+						});
 						StopValue=true;
 						threadParse.Abort();
 						threadParse=null;

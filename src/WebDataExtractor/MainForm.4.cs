@@ -47,6 +47,9 @@ namespace WebDataExtractor
 			m_tmStarted = System.DateTime.Now;
 			string selectedEngine = LiteLib.Settings.GetValue("SessionSettings-m_searchEnginesCB", "Google");
 
+			// The window's controls are set on the window's own thread.
+			this.Invoke((MethodInvoker)delegate
+			{
 			// While a session runs, Start and Edit are disabled and Pause and Stop are enabled, on
 			// both the toolbar and the menu.
 			this.tsEdit.Enabled = false;
@@ -83,6 +86,7 @@ namespace WebDataExtractor
 			// from their current row counts.
 			this.gridSesion.Rows.Clear();
 			this.gridMetaTag.Rows.Clear();
+			});
 			Google_Delegate myDel = new Google_Delegate(this.Search);
 			if (selectedEngine == "Google" || selectedEngine == "All SearchEngines")
 			{
@@ -148,11 +152,14 @@ namespace WebDataExtractor
 			{
 				if (KeywordThread.IsAlive || KeywordThread.ThreadState == System.Threading.ThreadState.Running)
 				{
+					this.Invoke((MethodInvoker)delegate
+					{
 					timer1.Stop();
 					EnableDisableButtons(true);
 
 					this.tsPause.Enabled = false;
 					this.pauseSessionToolStripMenuItem.Enabled = false;
+					});
 
 					StopValue = true;
 					KeywordThread.Abort();
@@ -192,7 +199,7 @@ namespace WebDataExtractor
 						IsFirtTime = false;
 						// Only the first successful page shows the engine's total result count in
 						// txtboxUrlprocessed.
-						txtboxUrlprocessed.Text = parser.GetTotalSearchResults().ToString();
+						this.Invoke((MethodInvoker)delegate { txtboxUrlprocessed.Text = parser.GetTotalSearchResults().ToString(); });
 					}
 				}
 				else

@@ -945,7 +945,7 @@ namespace WebDataExtractor
 			if (Uri.TryCreate(url, UriKind.Absolute, out uri) &&
 				(uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
 			{
-				System.Diagnostics.Process.Start(uri.AbsoluteUri);
+				Shell.Open(uri.AbsoluteUri);
 			}
 		}
 
@@ -1203,7 +1203,7 @@ namespace WebDataExtractor
 
 				if(DF!=""|| DF!=null)
 				{
-					System.Diagnostics.Process.Start(LiteLib.Settings.GetValue("DownloadFolder",System.Environment.CurrentDirectory));
+					Shell.Open(LiteLib.Settings.GetValue("DownloadFolder",System.Environment.CurrentDirectory));
 				}
 			}
 			catch(Exception )
@@ -1238,7 +1238,7 @@ namespace WebDataExtractor
 		private void sessionDataFolderToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// Opens the per-user local application data folder in the shell.
-			System.Diagnostics.Process.Start(System.Windows.Forms.Application.LocalUserAppDataPath);
+			Shell.Open(System.Windows.Forms.Application.LocalUserAppDataPath);
 		}
 
 		private void tsStop_Click(object sender, System.EventArgs e)

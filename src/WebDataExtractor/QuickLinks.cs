@@ -1,6 +1,6 @@
 /*
  * Shows a fixed tabbed dialog of links for the home page, the purchase page, a support e-mail and
- * help. Each link's click handler passes a fixed target to Process.Start, and the Close button
+ * help. Each link's click handler passes a fixed target to Shell.Open, and the Close button
  * ends the form.
  */
 using System;
@@ -227,42 +227,41 @@ namespace WebDataExtractor
 		#endregion
 
 		/// <summary>
-		/// Process.Start with a URL string relies on shell execution, which is the .NET Framework
-		/// default, so the target opens in the user's default browser. The opened target is this
-		/// string, not the label's Text.
+		/// Shell.Open hands the URL to the desktop, so the target opens in the user's default
+		/// browser. The opened target is this string, not the label's Text.
 		/// </summary>
 		private void lnklblHomePage_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("http://www.product.example/");
+			Shell.Open("http://www.product.example/");
 		}
 
 		private void lnklblHomepage1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("http://www.vendor.example/");
+			Shell.Open("http://www.vendor.example/");
 		}
 
 		private void lnklblPurchase_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("http://www.store.example/ChooseLicense.html");
+			Shell.Open("http://www.store.example/ChooseLicense.html");
 		}
 
 		private void lnklblPurchase1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("http://www.vendor.example/products/index.htm");
+			Shell.Open("http://www.vendor.example/products/index.htm");
 		}
 
 		/// <summary>
 		/// A mailto target opens a new message in the default mail client; if no handler is
-		/// registered, Process.Start throws, and nothing here catches it.
+		/// registered, Shell.Open throws, and nothing here catches it.
 		/// </summary>
 		private void lnklbl_Suport_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("mailto:sales@reseller.example");
+			Shell.Open("mailto:sales@reseller.example");
 		}
 
 		private void lnklbl_Suport1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start("mailto:support@vendor.example");
+			Shell.Open("mailto:support@vendor.example");
 		}
 
 		/// <summary>

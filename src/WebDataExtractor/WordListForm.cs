@@ -91,13 +91,14 @@ namespace WebDataExtractor
             this.colWord,
             this.colUrl1});
             this.WordsListView.GridLines = true;
-            this.WordsListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.WordsListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Clickable;
             this.WordsListView.Location = new System.Drawing.Point(1, 53);
             this.WordsListView.Name = "WordsListView";
             this.WordsListView.Size = new System.Drawing.Size(419, 362);
             this.WordsListView.TabIndex = 0;
             this.WordsListView.UseCompatibleStateImageBehavior = false;
             this.WordsListView.View = System.Windows.Forms.View.Details;
+            this.WordsListView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.WordsListView_ColumnClick);
             // 
             // colWord
             // 

@@ -23,7 +23,7 @@ namespace WebDataExtractor.Tests
                 using (var app = new RunningForm())
                 {
                     app.Click("tsStart");
-                    app.WaitForMessage("finished the session");
+                    app.WaitForSessionEnd();
 
                     app.On(() =>
                     {
@@ -52,7 +52,7 @@ namespace WebDataExtractor.Tests
                 using (var app = new RunningForm())
                 {
                     app.Click("tsStart");
-                    app.WaitForMessage("finished the session");
+                    app.WaitForSessionEnd();
                     Assert.Contains(app.Messages, m => m.Contains("could not resolve the (Google) parser"));
                 }
                 Dialogs.SaveSession();

@@ -49,7 +49,7 @@ namespace WebDataExtractor.Tests
                 Assert.False(Enabled(app, "tsPause"));
 
                 app.Click("tsStart");
-                app.WaitForMessage("finished the session");
+                app.WaitForSessionEnd();
                 Thread.Sleep(500);
                 Assert.Equal(7, web.Requested.Distinct().Count());
                 Assert.Equal(7, web.Requested.Length);

@@ -25,6 +25,7 @@ namespace WebDataExtractor.Tests
         readonly List<string> messages = new List<string>();
         readonly HashSet<Form> seen = new HashSet<Form>();
         readonly Thread ui;
+        readonly Thread watcher;
         volatile bool running = true;
 
         public RunningForm()
@@ -39,7 +40,8 @@ namespace WebDataExtractor.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
             Assert.True(shown.WaitOne(30000));
-            new Thread(Watch) { IsBackground = true }.Start();
+            watcher = new Thread(Watch) { IsBackground = true };
+            watcher.Start();
         }
 
         public string[] Messages { get { lock (messages) return messages.ToArray(); } }
@@ -64,7 +66,8 @@ namespace WebDataExtractor.Tests
 
         public static IEnumerable<ToolStripItem> Items(Control form)
         {
-            foreach (ToolStrip strip in form.Controls.OfType<ToolStrip>().Concat(new[] { form.ContextMenuStrip }.Where(s => s != null)))
+            var menus = Descendants(form).Select(c => c.ContextMenuStrip).Where(m => m != null).Distinct();
+            foreach (ToolStrip strip in form.Controls.OfType<ToolStrip>().Concat(menus))
                 foreach (ToolStripItem item in All(strip.Items))
                     yield return item;
         }
@@ -90,6 +93,16 @@ namespace WebDataExtractor.Tests
             }
         }
 
+        /// <summary>
+        /// Waits for the message that ends a session and for the window to show Start again, which
+        /// it does last.
+        /// </summary>
+        public void WaitForSessionEnd()
+        {
+            WaitForMessage("finished the session");
+            WaitFor(() => On(() => Items(Form).Single(i => i.Name == "tsStart").Enabled));
+        }
+
         public void WaitForMessage(string text, int seconds = 60)
         {
             WaitFor(() => Messages.Any(m => m.Contains(text)), seconds, () => string.Join(" | ", Messages));
@@ -109,7 +122,7 @@ namespace WebDataExtractor.Tests
                 {
                     continue;
                 }
-                foreach (Form form in forms.Where(f => f != Form && f.Visible && seen.Add(f)))
+                foreach (Form form in forms.Where(f => !(f is MainForm) && f.Visible && seen.Add(f)))
                 {
                     try
                     {
@@ -162,8 +175,10 @@ namespace WebDataExtractor.Tests
         public void Dispose()
         {
             Form.BeginInvoke((Action)(() => Form.Close()));
-            ui.Join(30000);
+            bool closed = ui.Join(30000);
             running = false;
+            watcher.Join();
+            Assert.True(closed, "the window did not close");
         }
     }
 }

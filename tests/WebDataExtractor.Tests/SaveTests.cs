@@ -11,7 +11,7 @@ namespace WebDataExtractor.Tests
         static readonly string Folder = Path.Combine(Path.GetTempPath(), "save-" + Path.GetRandomFileName());
         static readonly string NL = System.Environment.NewLine;
 
-        static RunningForm FilledForm(int saveFirst)
+        internal static RunningForm FilledForm(int saveFirst)
         {
             Directory.CreateDirectory(Folder);
             Dialogs.SaveSession("nup_SaveFirst", saveFirst);

@@ -31,7 +31,7 @@ namespace WebDataExtractor.Tests
                     app.Click("tsEdit");
                     RunningForm.WaitFor(() => !app.On(() => Application.OpenForms.OfType<SessionSettings>().Any()));
                     app.Click("tsStart");
-                    app.WaitForMessage("finished the session");
+                    app.WaitForSessionEnd();
 
                     Assert.Equal(new[] { "http://www.shop.example/" }, web.Requested);
                     app.On(() =>

@@ -36,7 +36,7 @@ namespace WebDataExtractor.Tests
                 using (var app = new RunningForm())
                 {
                     app.Click("tsStart");
-                    app.WaitForMessage("finished the session");
+                    app.WaitForSessionEnd();
 
                     Assert.Equal(new[] { "/", "/contact.html", "/missing.html" }.Select(p => "http://www.shop.example" + p),
                         web.Requested.OrderBy(u => u));
