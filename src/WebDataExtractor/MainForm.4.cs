@@ -496,7 +496,7 @@ namespace WebDataExtractor
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
 			// Opens a fixed web address in the default browser through the shell.
-			System.Diagnostics.Process.Start(@"http://www.vendor-site.example/");
+			Shell.Open(@"http://www.vendor-site.example/");
 		}
 
 		private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)

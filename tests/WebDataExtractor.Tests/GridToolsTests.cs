@@ -73,13 +73,12 @@ namespace WebDataExtractor.Tests
                 app.On(() => app.Form.EnableDisableButtons(new ArrayList { "mailto:sales@a.example" }, new ArrayList()));
                 int opened = Desktop.Opened().Length;
                 Select(app, 5, "gridUrls", 2);
-                app.Click("gotoURLToolStripMenuItem");
+                app.ClickAndWait("gotoURLToolStripMenuItem");
                 Select(app, 5, "gridUrls");
-                app.Click("gotoURLToolStripMenuItem");
-                app.WaitForMessage("Please Select One Row");
+                app.ClickAndWait("gotoURLToolStripMenuItem");
                 Select(app, 5, "gridUrls", 0, 1);
-                app.Click("gotoURLToolStripMenuItem");
-                RunningForm.WaitFor(() => app.Messages.Length == 2);
+                app.ClickAndWait("gotoURLToolStripMenuItem");
+                Assert.Equal(2, app.Messages.Count(m => m.Contains("Please Select One Row")));
                 Thread.Sleep(500);
                 Assert.Equal(opened, Desktop.Opened().Length);
             }

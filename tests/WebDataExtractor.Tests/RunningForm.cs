@@ -64,6 +64,14 @@ namespace WebDataExtractor.Tests
             Form.BeginInvoke((Action)(() => Items(Form).Single(i => i.Name == name).PerformClick()));
         }
 
+        /// <summary>
+        /// Clicks as Click does, and returns when the click's handler has, its dialogs answered.
+        /// </summary>
+        public void ClickAndWait(string name)
+        {
+            On(() => Items(Form).Single(i => i.Name == name).PerformClick());
+        }
+
         public static IEnumerable<ToolStripItem> Items(Control form)
         {
             var menus = Descendants(form).Select(c => c.ContextMenuStrip).Where(m => m != null).Distinct();
@@ -172,9 +180,12 @@ namespace WebDataExtractor.Tests
             }
         }
 
+        public bool Closed { get { return !ui.IsAlive; } }
+
         public void Dispose()
         {
-            Form.BeginInvoke((Action)(() => Form.Close()));
+            if (!Closed)
+                Form.BeginInvoke((Action)(() => Form.Close()));
             bool closed = ui.Join(30000);
             running = false;
             watcher.Join();

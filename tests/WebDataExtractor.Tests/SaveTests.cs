@@ -38,16 +38,13 @@ namespace WebDataExtractor.Tests
         static string Save(RunningForm app, string button, string fileBox, string file, string delimiter, string press = "button1", params object[] more)
         {
             string path = Path.Combine(Folder, file);
-            bool closed = false;
             app.OnDialog = dialog =>
             {
                 Dialogs.Fill(dialog, fileBox, path, delimiter, true);
                 Dialogs.Fill(dialog, more);
                 Dialogs.Press(dialog, press);
-                closed = true;
             };
-            app.Click(button);
-            RunningForm.WaitFor(() => closed && !app.On(() => Application.OpenForms.Count > 1));
+            app.ClickAndWait(button);
             return File.Exists(path) ? File.ReadAllText(path) : null;
         }
 

@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WebDataExtractor.Tests
+{
+    public class StatusTests
+    {
+        [Fact]
+        public void StatusShowsTheConnectionAndTheSessionsTimeCpuAndMemoryAndExitCloses()
+        {
+            bool lan = NetworkInterface.GetAllNetworkInterfaces().Any(n =>
+                n.OperationalStatus == OperationalStatus.Up && n.NetworkInterfaceType != NetworkInterfaceType.Loopback);
+            using (var web = new LocalWeb { DelayMilliseconds = 1500 })
+            {
+                web.Pages["http://www.slow.example/"] = "<html><body><a href=\"/a.html\">a</a><a href=\"/b.html\">b</a></body></html>";
+                Dialogs.SaveSession("URLTextBox", "www.slow.example", "nup_retrivaldepth", 2);
+                using (var app = new RunningForm())
+                {
+                    Assert.Equal(lan ? "LAN connection,\r\nIP: " + Dns.GetHostEntry(Dns.GetHostName()).AddressList[0] : "You are currently not\r\n connected to the internet",
+                        app.Find<Label>("lbl_statusforNet").Text);
+
+                    app.Click("tsStart");
+                    RunningForm.WaitFor(() => app.Find<Label>("lblTimespan").Text == "Time : 00:00:01");
+                    RunningForm.WaitFor(() => app.Find<Label>("lblTimespan").Text == "Time : 00:00:02");
+                    Assert.EndsWith("%", app.Find<TextBox>("txtboxCpuUsage").Text);
+                    Assert.EndsWith(" Mb ", app.Find<TextBox>("Memtxtbox").Text);
+                    app.WaitForSessionEnd();
+
+                    app.Click("exitToolStripMenuItem");
+                    RunningForm.WaitFor(() => app.Closed);
+                }
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheProgramsVersion()
+        {
+            using (var app = new RunningForm())
+            {
+                string shown = null;
+                app.OnDialog = dialog =>
+                {
+                    shown = string.Join(" ", RunningForm.Descendants(dialog).Select(c => c.Text));
+                    dialog.Close();
+                };
+                app.Click("aboutToolStripMenuItem");
+                RunningForm.WaitFor(() => shown != null);
+                Assert.Contains("Version " + typeof(MainForm).Assembly.GetName().Version, shown);
+            }
+        }
+    }
+}
