@@ -1,6 +1,7 @@
 /*
- * Reuses the FolderBrowser nested in the designer's FolderNameEditor as a folder picker: set
- * Title, call ShowDialog, then read DirectoryPath for the chosen folder.
+ * A folder picker: set Title, call ShowDialog, then read DirectoryPath for the chosen folder. It
+ * shows a FolderBrowserDialog, since Mono does not implement the FolderBrowser nested in the
+ * designer's FolderNameEditor.
  */
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -11,13 +12,13 @@ namespace WebDataExtractor
 {
 	public class BrowseForFolderClass : FolderNameEditor
 	{
-      private FolderBrowser browser = new FolderBrowser();
+      private FolderBrowserDialog browser = new FolderBrowserDialog();
 
       public string DirectoryPath
       {                   
          get
          {
-            return browser.DirectoryPath;
+            return browser.SelectedPath;
          }
       }
 

@@ -46,6 +46,27 @@ namespace WebDataExtractor.Tests
         }
 
         [Fact]
+        public void TheDownloadFolderChosenInTheDialogIsTheRootDataFolder()
+        {
+            string folder = System.IO.Path.GetTempPath().TrimEnd('/');
+            using (var app = new RunningForm())
+            {
+                app.Folder = folder;
+                app.OnDialog = form =>
+                {
+                    Dialogs.Press(form, "btnDownloadFolder");
+                    Dialogs.Press(form, "btnOK");
+                };
+                app.ClickAndWait("editSessionToolStripMenuItem");
+                int opened = Desktop.Opened().Length;
+                app.ClickAndWait("rootDataFolderToolStripMenuItem");
+                RunningForm.WaitFor(() => Desktop.Opened().Length > opened);
+                Assert.Equal(folder, Desktop.Opened().Last());
+            }
+            Dialogs.SaveSession("DownloadFolder", System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal));
+        }
+
+        [Fact]
         public void ReopenedDialogShowsWhatOkSavedAndNotWhatCancelDropped()
         {
             Dialogs.SaveSession("URLTextBox", "www.first.example", "chkbox_Faxes", true, "nup_retrivaldepth", 2);
