@@ -72,7 +72,7 @@ namespace Priledex
 			try
 			{
 				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
-				request.UserAgent = LiteLib.Settings.GetValue("cmbbox_ActasAgent", "");
+				request.UserAgent = WebDataExtractor.SessionSettings.UserAgent;
 				using (WebResponse response = request.GetResponse())
 					source = Read(url, response);
 			}

@@ -10,7 +10,8 @@ namespace WebDataExtractor.Tests
 {
     /// <summary>
     /// A web server on 127.0.0.1 that answers, as the process's proxy, for any host: each
-    /// absolute address in Pages gets its page, any other a 404. It records what was asked for.
+    /// absolute address in Pages gets its page (or, for a null page, a closed connection and no
+    /// answer), any other a 404. It records what was asked for.
     /// </summary>
     sealed class LocalWeb : IDisposable
     {
@@ -58,6 +59,8 @@ namespace WebDataExtractor.Tests
                 bool found;
                 lock (Pages)
                     found = Pages.TryGetValue(url, out page);
+                if (found && page == null)
+                    return;
                 byte[] body = Encoding.UTF8.GetBytes(found ? page : "not found");
                 byte[] head = Encoding.ASCII.GetBytes((found ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") +
                     "\r\nContent-Type: text/html\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
