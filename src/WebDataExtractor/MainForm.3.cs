@@ -344,7 +344,10 @@ namespace WebDataExtractor
 				m_wcSpider.CrawlURL(parseUrl);					
 				Cursor.Current = System.Windows.Forms.Cursors.Default;
 				#region Session Finished
+				this.Invoke((MethodInvoker)delegate
+				{
 				MessageBox.Show("Web Data extractor has finished the session.\r\n you can check extracted data using the correspondent pages","WebDataExtactor",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				});
 
 				// WHEN THE CRAWLING HAS FINISHED THE THREAD IS ABORTED AND STOPS PARSING 
 				try

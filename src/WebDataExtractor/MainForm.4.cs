@@ -140,10 +140,13 @@ namespace WebDataExtractor
 			}
 			// Every Search call above runs to completion before this point, so the message appears
 			// only after all selected engines are done.
+			this.Invoke((MethodInvoker)delegate
+			{
 			System.Windows.Forms.MessageBox.Show("Web Data extractor has finished the session.\r\n you can check extracted data using the correspondent pages"
 			, "WebDataExtactor",
 			System.Windows.Forms.MessageBoxButtons.OK,
 			MessageBoxIcon.Information);
+			});
 
 			// If KeywordThread is still alive, the timer is stopped, buttons are restored and the
 			// thread is aborted; a null thread throws on IsAlive, and the catch just clears the
@@ -204,8 +207,12 @@ namespace WebDataExtractor
 				}
 				else
 				{
+					this.Invoke((MethodInvoker)delegate
+					{
 					System.Windows.Forms.MessageBox.Show("Remote server could not resolve the ("
-					+ parser.ToString() + ") parser", "Information", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information); break;
+					+ parser.ToString() + ") parser", "Information", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Information);
+					});
+					break;
 				}
 				// A page with zero links means nothing more can come, so the loop exits instead of
 				// repeating.
