@@ -44,6 +44,18 @@ namespace WebDataExtractor.Tests
 
         void Serve(TcpClient client)
         {
+            try
+            {
+                Answer(client);
+            }
+            catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException)
+            {
+                // The program dropped the request, as a closing window does.
+            }
+        }
+
+        void Answer(TcpClient client)
+        {
             using (client)
             using (NetworkStream stream = client.GetStream())
             {

@@ -102,13 +102,15 @@ namespace WebDataExtractor.Tests
         }
 
         /// <summary>
-        /// Waits for the message that ends a session and for the window to show Start again, which
-        /// it does last.
+        /// Waits for the message that ends a session, for the window to show Start again and for
+        /// the session's thread to let go of the window, which it does last.
         /// </summary>
         public void WaitForSessionEnd()
         {
             WaitForMessage("finished the session");
             WaitFor(() => On(() => Items(Form).Single(i => i.Name == "tsStart").Enabled));
+            WaitFor(() => On(() => new[] { "threadParse", "KeywordThread" }.All(name =>
+                typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form) == null)));
         }
 
         public void WaitForMessage(string text, int seconds = 60)

@@ -28,8 +28,7 @@ namespace WebDataExtractor.Tests
                             Dialogs.Press(form, "btnSave");
                         }
                     };
-                    app.Click("tsEdit");
-                    RunningForm.WaitFor(() => !app.On(() => Application.OpenForms.OfType<SessionSettings>().Any()));
+                    app.ClickAndWait("tsEdit");
                     app.Click("tsStart");
                     app.WaitForSessionEnd();
 
