@@ -13,7 +13,7 @@ namespace WebDataExtractor
 	{
 		public delegate void GetPhoneTagDelegate(string content, string url, MainForm form);
 
-		static readonly Regex FaxLabel = new Regex(@"fax\D{0,10}$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		static readonly Regex FaxLabel = new Regex(@"fax\D{0,10}(\d{3}[ -])?$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 		ArrayList a_Numbers = new ArrayList();
 
 		public void GetPhoneTags(string content, string url, MainForm form)
