@@ -161,7 +161,7 @@ namespace WebDataExtractor
 
 			// Addresses are found in content after comments and scripts have been replaced, so
 			// addresses inside those blocks are not reported.
-			Regex eml = new Regex(@"([a-zA-Z0-9_\-\.]+)@([a-zA-Z0-9_\-\.]+)\.([a-zA-Z]{2,5})*",RegexOptions.Compiled);
+			Regex eml = new Regex(@"([a-zA-Z0-9_\-\.]+)@([a-zA-Z0-9_\-\.]+)\.([a-zA-Z]{2,5})+",RegexOptions.Compiled);
 			Regex regex_Tags =new Regex(@"<!--(.*?)-->", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Compiled);
 			Regex regex_Tags2 =new Regex(@"<(.*?)>", RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Compiled);
 			Regex regex_JS_Remover = new Regex(@"<script(.*?)>(.*?)</script>",RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Compiled);

@@ -16,7 +16,7 @@ namespace WebDataExtractor.Tests
 <a href=""/contact.html"">Contact</a> <a href=""/missing.html"">Missing</a> <a href=""http://www.partner.example/"">Partner</a></body></html>";
             web.Pages["http://www.shop.example/contact.html"] = @"<html><head><title>Contact</title>
 <meta name=""description"" content=""How to reach us""></head>
-<body><p>Support: support@shop.example</p><p>Phone: (555) 222-3333 Fax: (555) 222-4444</p><a href=""/deep.html"">Deeper</a></body></html>";
+<body><p>Support: support@shop.example or orders@shop.example.</p><p>Phone: (555) 222-3333 Fax: 555-222-4444</p><a href=""/deep.html"">Deeper</a></body></html>";
             web.Pages["http://www.shop.example/deep.html"] = "<html><body>deep@shop.example</body></html>";
             return web;
         }
@@ -43,13 +43,13 @@ namespace WebDataExtractor.Tests
                     app.On(() =>
                     {
                         var emails = app.Form.Controls.Find("gridEmail", true).Cast<DataGridView>().Single();
-                        Assert.Equal(new[] { "sales@shop.example", "info@other.example", "support@shop.example" }, Column(emails, 0));
+                        Assert.Equal(new[] { "sales@shop.example", "info@other.example", "support@shop.example", "orders@shop.example" }, Column(emails, 0));
                         Assert.Equal("http://www.shop.example/contact.html", Column(emails, 1)[2]);
                         var phones = app.Form.Controls.Find("gridPhones", true).Cast<DataGridView>().Single();
                         Assert.Equal(new[] { "(555) 123-4567", "(555) 222-3333" }, Column(phones, 0));
                         Assert.Equal(new[] { "www.shop.example", "example", "http://www.shop.example/" }, Enumerable.Range(1, 3).Select(c => Column(phones, c)[0]));
                         var faxes = app.Form.Controls.Find("gridFaxes", true).Cast<DataGridView>().Single();
-                        Assert.Equal(new[] { "(555) 765-4321", "(555) 222-4444" }, Column(faxes, 0));
+                        Assert.Equal(new[] { "(555) 765-4321", "222-4444" }, Column(faxes, 0));
                         var metaTags = app.Form.Controls.Find("gridMetaTag", true).Cast<DataGridView>().Single();
                         Assert.Equal(new[] { "Shop Home", "Contact" }, Column(metaTags, 4));
                         Assert.Equal(new[] { "A small shop", "How to reach us" }, Column(metaTags, 3));
@@ -58,7 +58,7 @@ namespace WebDataExtractor.Tests
                         var inactive = app.Form.Controls.Find("gridInactive", true).Cast<DataGridView>().Single();
                         Assert.Equal(new[] { "http://www.shop.example/missing.html" }, Column(inactive, 1));
                         var tabs = app.Form.Controls.Find("tabFaxes", true).Cast<TabControl>().Single();
-                        Assert.Equal(new[] { "Inactive(1)", "MetaTags(2)", "Emails(3)", "Phones(2)", "Faxes(2)" },
+                        Assert.Equal(new[] { "Inactive(1)", "MetaTags(2)", "Emails(4)", "Phones(2)", "Faxes(2)" },
                             tabs.TabPages.Cast<TabPage>().Take(5).Select(p => p.Text));
                     });
                 }
