@@ -235,7 +235,7 @@ namespace WebDataExtractor
                         try
                         {
                             int i = 0;
-                            while (i < this.gridMetaTag.RowCount)
+                            while (i < this.gridMetaTag.RowCount && !this.gridMetaTag.Rows[i].IsNewRow)
                             {
                                 // Uses the same save_First cap as the other exports, where 0 means
                                 // every row.
@@ -249,7 +249,7 @@ namespace WebDataExtractor
                                     // ends it with CRLF.
                                     while (j < this.gridMetaTag.Rows[i].Cells.Count)
                                     {
-                                        String data = gridMetaTag.Rows[i].Cells[j].Value.ToString();
+                                        String data = Convert.ToString(gridMetaTag.Rows[i].Cells[j].Value);
                                         data = data.Trim().ToString();
                                         if (String.Compare(data, "", false) == 0)
                                         {
@@ -277,11 +277,11 @@ namespace WebDataExtractor
                         foreach (DataGridViewRow row in this.gridMetaTag.SelectedRows)
                         {
                             int i = 0;
-                            while (i <row.Cells.Count)
+                            while (i <row.Cells.Count && !row.IsNewRow)
                             {
                                 try
                                 {
-                                    String data = row.Cells[i].Value.ToString();
+                                    String data = Convert.ToString(row.Cells[i].Value);
                                     String format = this.saveformat_metatags;
                                     data = data.Trim().ToString();
                                     if (String.Compare(data, "", false) == 0)

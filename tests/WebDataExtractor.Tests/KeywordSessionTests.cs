@@ -38,6 +38,12 @@ namespace WebDataExtractor.Tests
                             emails.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value));
                     });
                     Assert.Equal(new[] { ResultPage }, web.Requested.Where(u => u.Contains("google")));
+
+                    string[] saved = SaveTests.Save(app, "Savebtnts_Metatags", "txtFilename_Metatag", "keyword.txt", "rbtn_saveMetatags_tab").Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.None);
+                    Assert.Equal(7, saved.Length);
+                    Assert.Equal("\tGoogle\tNULL\tNULL\tNULL\tNULL\tNULL\tNULL", saved[0]);
+                    for (int i = 1; i <= 5; i++)
+                        Assert.Matches("^\thttp://www\\.site" + i + "\\.example/\tSite " + i + "\t[^\t]+(\tNULL){4}$", saved[i]);
                 }
                 Dialogs.SaveSession();
             }

@@ -13,7 +13,6 @@ namespace WebDataExtractor.Tests
 
         internal static RunningForm FilledForm(int saveFirst)
         {
-            Directory.CreateDirectory(Folder);
             Dialogs.SaveSession("nup_SaveFirst", saveFirst);
             var app = new RunningForm();
             app.On(() =>
@@ -35,8 +34,9 @@ namespace WebDataExtractor.Tests
         /// folder, checks the delimiter, sets any more controls and presses the given button;
         /// returns the file's text, or null when there is none.
         /// </summary>
-        static string Save(RunningForm app, string button, string fileBox, string file, string delimiter, string press = "button1", params object[] more)
+        internal static string Save(RunningForm app, string button, string fileBox, string file, string delimiter, string press = "button1", params object[] more)
         {
+            Directory.CreateDirectory(Folder);
             string path = Path.Combine(Folder, file);
             app.OnDialog = dialog =>
             {
