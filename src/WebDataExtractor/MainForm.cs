@@ -459,10 +459,18 @@ namespace WebDataExtractor
                     threadParse = null;
                 }
             
+                // A paused, stopped or waiting session thread is left to end with the program:
+                // aborting it in StopParsing would resume it into the closing window.
+                if ((threadParse != null) && threadParse.IsAlive)
+                    threadParse.IsBackground = true;
+                if ((KeywordThread != null) && KeywordThread.IsAlive)
+                    KeywordThread.IsBackground = true;
             }
             catch (Exception)
             {
             }
+            threadParse = null;
+            KeywordThread = null;
             // StopParsing failures are swallowed, and the finally block ends the message loop and
             // the application whatever happens before it.
             try

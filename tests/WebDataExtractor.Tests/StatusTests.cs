@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -17,7 +18,7 @@ namespace WebDataExtractor.Tests
             using (var web = new LocalWeb { DelayMilliseconds = 1500 })
             {
                 web.Pages["http://www.slow.example/"] = "<html><body><a href=\"/a.html\">a</a><a href=\"/b.html\">b</a></body></html>";
-                Dialogs.SaveSession("URLTextBox", "www.slow.example", "nup_retrivaldepth", 2);
+                Dialogs.SaveSession("URLTextBox", "www.slow.example", "nup_retrivaldepth", 2, "chkbox_Urls", true);
                 using (var app = new RunningForm())
                 {
                     Assert.Equal(lan ? "LAN connection,\r\nIP: " + Dns.GetHostEntry(Dns.GetHostName()).AddressList[0] : "You are currently not\r\n connected to the internet",
@@ -28,10 +29,14 @@ namespace WebDataExtractor.Tests
                     RunningForm.WaitFor(() => app.Find<Label>("lblTimespan").Text == "Time : 00:00:02");
                     Assert.EndsWith("%", app.Find<TextBox>("txtboxCpuUsage").Text);
                     Assert.EndsWith(" Mb ", app.Find<TextBox>("Memtxtbox").Text);
-                    app.WaitForSessionEnd();
+                    app.Click("tsStop");
+                    var session = app.On(() => (Thread)typeof(MainForm).GetField("threadParse", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.Form));
 
+                    app.Answers.Enqueue(DialogResult.No);
                     app.Click("exitToolStripMenuItem");
                     RunningForm.WaitFor(() => app.Closed);
+                    Assert.Contains(app.Messages, m => m.Contains("clear current result set"));
+                    Assert.True(!session.IsAlive || session.IsBackground, "the stopped session's thread holds the process");
                 }
             }
         }
