@@ -443,34 +443,25 @@ namespace WebDataExtractor
         {
             try
             {
-                // ThreadState is a flags enum and Running is its zero value, so this equality
-                // holds only when no other flag is set. A thread that is sleeping, waiting or
-                // already stopping is not aborted here.
-                if ((threadParse != null) && (threadParse.ThreadState == System.Threading.ThreadState.Running))
+                // Any live session thread, running, waiting, paused or stopped, is aborted here,
+                // so that none is left to hold the process.
+                if ((threadParse != null) && threadParse.IsAlive)
                 {
                     threadParse.Abort();
                     threadParse = null;
                 }
                 // Each thread check stands on its own, but both share one try, so an exception
                 // from the first abort skips the second.
-                if ((KeywordThread != null) && (KeywordThread.ThreadState == System.Threading.ThreadState.Running))
+                if ((KeywordThread != null) && KeywordThread.IsAlive)
                 {
                     KeywordThread.Abort();
-                    threadParse = null;
+                    KeywordThread = null;
                 }
             
-                // A paused, stopped or waiting session thread is left to end with the program:
-                // aborting it in StopParsing would resume it into the closing window.
-                if ((threadParse != null) && threadParse.IsAlive)
-                    threadParse.IsBackground = true;
-                if ((KeywordThread != null) && KeywordThread.IsAlive)
-                    KeywordThread.IsBackground = true;
             }
             catch (Exception)
             {
             }
-            threadParse = null;
-            KeywordThread = null;
             // StopParsing failures are swallowed, and the finally block ends the message loop and
             // the application whatever happens before it.
             try

@@ -29,6 +29,7 @@ namespace WebDataExtractor.Tests
                     RunningForm.WaitFor(() => app.Find<Label>("lblTimespan").Text == "Time : 00:00:02");
                     Assert.EndsWith("%", app.Find<TextBox>("txtboxCpuUsage").Text);
                     Assert.EndsWith(" Mb ", app.Find<TextBox>("Memtxtbox").Text);
+                    RunningForm.WaitFor(() => app.Find<DataGridView>("gridUrls").RowCount > 1);
                     app.Click("tsStop");
                     var session = app.On(() => (Thread)typeof(MainForm).GetField("threadParse", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.Form));
 
@@ -36,7 +37,7 @@ namespace WebDataExtractor.Tests
                     app.Click("exitToolStripMenuItem");
                     RunningForm.WaitFor(() => app.Closed);
                     Assert.Contains(app.Messages, m => m.Contains("clear current result set"));
-                    Assert.True(!session.IsAlive || session.IsBackground, "the stopped session's thread holds the process");
+                    Assert.True(session.Join(10000), "the stopped session's thread holds the process");
                 }
             }
         }
