@@ -1323,9 +1323,7 @@ namespace WebDataExtractor
             {
                 if (KeywordThread != null || KeywordThread.ThreadState == ThreadState.Suspended)
                 {
-                    // DoEvents lets pending UI messages run right after the resume.
                     ResumeParsing();
-                    Application.DoEvents();
                 }
 
             }
@@ -1373,7 +1371,6 @@ namespace WebDataExtractor
                     if (threadParse != null || threadParse.ThreadState == ThreadState.Suspended)
                     {
                         ResumeParsing();
-                        Application.DoEvents();
                     }
                 }
                 catch (Exception exception1)
@@ -1387,7 +1384,6 @@ namespace WebDataExtractor
                     threadParse = new Thread(new ThreadStart(RunParser));
                     threadParse.Priority = ThreadPriority.Highest;
                     threadParse.Start();
-                    Application.DoEvents();
                 }
 
                 DateTime start_Time = DateTime.Now;

@@ -118,9 +118,9 @@ namespace WebDataExtractor
             catch
             {
             }
-            // Pumps pending window messages so the bar repaints even while the caller keeps the UI
-            // thread busy.
-            Application.DoEvents();
+            // Repaints the bar at once. Pumping window messages here instead would run an Exit
+            // clicked meanwhile inside this handler, and that pump would take the quit it posts.
+            prgBarSession.Refresh();
         }
 
         /// <summary>

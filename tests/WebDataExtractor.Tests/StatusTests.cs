@@ -39,6 +39,24 @@ namespace WebDataExtractor.Tests
                     Assert.Contains(app.Messages, m => m.Contains("clear current result set"));
                     Assert.True(session.Join(10000), "the stopped session's thread holds the process");
                 }
+
+                web.DelayMilliseconds = 0;
+                web.Pages["http://www.quick.example/"] = "<html><body>" +
+                    string.Concat(Enumerable.Range(0, 20).Select(i => "<a href=\"/p" + i + ".html\">p</a>")) + "</body></html>";
+                string large = "<html><body>" + new string(' ', 2000000) + "</body></html>";
+                for (int i = 0; i < 20; i++)
+                    web.Pages["http://www.quick.example/p" + i + ".html"] = large;
+                Dialogs.SaveSession("URLTextBox", "www.quick.example", "chkbox_Urls", true);
+                using (var app = new RunningForm())
+                {
+                    app.Click("tsStart");
+                    RunningForm.WaitFor(() => app.Find<DataGridView>("gridUrls").RowCount > 1);
+                    app.Answers.Enqueue(DialogResult.No);
+                    // Exit is clicked while the window is busy, so the click waits behind the crawl's next report.
+                    app.Form.BeginInvoke((MethodInvoker)(() => { Thread.Sleep(500); app.Click("exitToolStripMenuItem"); }));
+                    RunningForm.WaitFor(() => app.Closed, 20);
+                    Assert.Contains(app.Messages, m => m.Contains("clear current result set"));
+                }
             }
         }
 
