@@ -68,6 +68,7 @@ namespace WebDataExtractor
 			string url = Emails.AbsoluteUri;
 			if(!e)
 			{
+				m_Emails.Add(Emails.ToString());
 				try
 				{
 					HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(url);
@@ -234,7 +235,7 @@ namespace WebDataExtractor
 			{
 				content =content.Replace("&nbsp;", " ");
 				content = content.Replace(@"&amp;", "&");
-				content = content.Replace("&aring;", "à");
+				content = content.Replace("&aring;", "å");
 				content = content.Replace("&auml;", "ä");
 				content = content.Replace("&eacute;", "é");
 				content = content.Replace("&iacute;", "í");
@@ -244,7 +245,6 @@ namespace WebDataExtractor
 				content = content.Replace("&quot;", "\"");
 				content = content.Replace("&szlig;", "ß");
 				content = content.Replace("&#0", "&#");
-				content = content.Replace("#", "");
 				content = content.Replace("&#39;", "'");
 				// This line and the next insert a space before every closing tag; for example,
 				// a</b> becomes a </b>.
@@ -271,9 +271,10 @@ namespace WebDataExtractor
 		private string ProcessURL(string sInput, string sUrl)
 		{
 			string sRootURL  = sUrl.ToString();
-			// Because a slash is appended first, the backward scan stops at that final character,
-			// and the root becomes sUrl followed by "/".
-			sRootURL = sRootURL + @"/";
+			// A slash is appended only to an address without a path, so the backward scan cuts
+			// the page's file name and the root is its directory.
+			if (sRootURL.IndexOf(@"/", 8) == -1)
+				sRootURL = sRootURL + @"/";
 			int i = sRootURL.Length;		
 			for (; i > 1; i--)
 			{
@@ -288,7 +289,7 @@ namespace WebDataExtractor
 			{
 				if (sInput.Substring(i) == ">")
 				{
-					sInput = sInput.Substring(0, i - 1);
+					sInput = sInput.Substring(0, i);
 					break;
 				}
 			}
@@ -296,7 +297,7 @@ namespace WebDataExtractor
 			sInput = sInput.Replace(">", "'");
 			sInput = sInput.Replace("\"", "");
 			sInput = sInput.Replace("'", "");  
-			if (sInput.IndexOf("http://") < 0)
+			if (sInput.IndexOf("http://") < 0 && sInput.IndexOf("https://") < 0)
 			{
 				if (!sInput.StartsWith(@"/") && !sRootURL.EndsWith(@"/"))
 				{
@@ -326,19 +327,19 @@ namespace WebDataExtractor
 		}
 
 		/// <summary>
-		/// Both patterns are greedy, so a tag match runs to the last '&gt;' on its line.
+		/// Both patterns are lazy, so each tag on a line, and each quoted value, is a match of its own.
 		/// </summary>
 		private static void AddURLsFromTags(string HTMLText, string Tag, string Attribute, Uri BaseUri, StringCollection SC)
 		{
 			//Fill in all URL's for one type of tag parsed from html
-			string tagRE = "<" + Tag + @" (.*)>";
+			string tagRE = "<" + Tag + @" (.*?)>";
 			Regex re = new Regex(tagRE, RegexOptions.IgnoreCase | RegexOptions.Compiled);
 			string quote = "\"";
 			char[] quotes = new char[2]{'\'','"'};
 			
 			foreach (Match aMatch in re.Matches(HTMLText))
 			{
-				string attrRE = Attribute + @"(\s*)=(\s*)('|" + quote + ")(.*)('|" + quote + ")";
+				string attrRE = Attribute + @"(\s*)=(\s*)('|" + quote + ")(.*?)('|" + quote + ")";
 				Regex re2 = new Regex(attrRE, RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Compiled);
 				foreach(Match m in re2.Matches(aMatch.Value))
 				{
@@ -401,7 +402,7 @@ namespace WebDataExtractor
 			{			
 				 if(words[i] != "")
 				{
-					 check = aUrl.IndexOf(words[i]) <= 0;
+					 check = aUrl.IndexOf(words[i]) != -1;
 				}
 			}
 			return check;
@@ -436,16 +437,18 @@ namespace WebDataExtractor
 
 			string aUrl = url.AbsoluteUri;      // http://www.yahoo.com/  
 			// Reads the allowed domains list in the same comma or line-break format as the keyword
-			// settings.
+			// settings; a URL that contains any of them passes.
 			string RootUrlString = Properties.Settings.Default.lstbxvalidRootDomain;
 			RootUrlString = RootUrlString.Replace("\r\n", ",");
 			string word = RootUrlString;
 			string[] words = word.Split(',');
-			for(int i = 0; check && i < words.Length; i++)
+			for(int i = 0; i < words.Length; i++)
 			{
 				if (words[i] != "")
 				{
-					check = aUrl.IndexOf(words[i]) <= 0;
+					check = aUrl.IndexOf(words[i]) != -1;
+					if (check)
+						break;
 				}
 			}
 			return check;

@@ -200,7 +200,7 @@ namespace WebDataExtractor
 			{
 				if(urlmustkeyword[j] != "")
 				{
-					l_Add = (l.IndexOf(urlmustkeyword[j]) <= 0);
+					l_Add = (l.IndexOf(urlmustkeyword[j]) != -1);
 				}
 			}
 			return l_Add;
@@ -230,8 +230,9 @@ namespace WebDataExtractor
 			return l_Add;
 		} 
 		/// <summary>
-		/// Parses lstbxvalidRootDomain the same way as the keyword filters. AddURLsFromTags
-		/// consults it only when the chkbxvalidRootDomain setting is checked.
+		/// Parses lstbxvalidRootDomain the same way as the keyword filters; a URL that contains
+		/// any listed domain passes. AddURLsFromTags consults it only when the
+		/// chkbxvalidRootDomain setting is checked.
 		/// </summary>
 		public static bool ValidRootDomain(Uri url)
 		{
@@ -241,11 +242,13 @@ namespace WebDataExtractor
 			string urkey=WebDataExtractor.Properties.Settings.Default.lstbxvalidRootDomain;
 			urkey = urkey.Replace("\r\n",",");
 			string[] urlmustkeyword = urkey.Split(new char[]{','});
-			for (int j = 0; l_Add && j < urlmustkeyword.Length; j++)
+			for (int j = 0; j < urlmustkeyword.Length; j++)
 			{
 				if(urlmustkeyword[j] != "")
 				{
-					l_Add = (l.IndexOf(urlmustkeyword[j]) <= 0);
+					l_Add = (l.IndexOf(urlmustkeyword[j]) != -1);
+					if (l_Add)
+						break;
 				}
 			}
 			
@@ -255,9 +258,9 @@ namespace WebDataExtractor
 		public static void AddURLsFromTags(string HTMLText, string Tag, string Attribute, Uri BaseUri, StringCollection SC)
 		{	
 			// Requires a space after the tag name, so "<A " matches but "<ABBR" does not. Under
-			// IgnoreCase, "<a " matches too. The greedy group runs to the last '>' on the same
-			// line, because '.' does not cross line breaks.
-			string l_Tag = "<" + Tag + @" (.*)>";
+			// IgnoreCase, "<a " matches too. The lazy group stops at the tag's own '>', so each
+			// tag on a line is a match of its own.
+			string l_Tag = "<" + Tag + @" (.*?)>";
 			// Define a regular expression for the whole tag
 			Regex l_TagRegex = new Regex(l_Tag, RegexOptions.IgnoreCase | RegexOptions.Compiled);
 			// The double-quote character, spliced into the attribute pattern so that the value may
@@ -267,12 +270,11 @@ namespace WebDataExtractor
 			foreach (Match m in l_TagRegex.Matches(HTMLText))
 			{
 				// Define a regular expression for the attribute
-				Regex l_AttributeRegex = new Regex(Attribute + @"(\s*)=(\s*)('|" + AttributeSeparator + @")(.*)('|" + AttributeSeparator + ")", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+				Regex l_AttributeRegex = new Regex(Attribute + @"(\s*)=(\s*)('|" + AttributeSeparator + @")(.*?)('|" + AttributeSeparator + ")", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 				
-				// The attribute pattern's greedy group can run past the value to a later quote.
 				// The two cuts below keep only the text between the first pair of quotes. For
-				// example, href="/a.htm" class='x' becomes /a.htm" class='x' after the first cut,
-				// and /a.htm after the second.
+				// example, href="/a.htm" becomes /a.htm" after the first cut, and /a.htm after
+				// the second.
 				foreach (Match am in l_AttributeRegex.Matches(m.Value))
 				{
 					string l_URL = am.Value;
@@ -492,6 +494,7 @@ namespace WebDataExtractor
 					if(matchResourceTags.Success)
 					{
 						url=matchResourceTags.Value.ToString();
+						searchYahoo.Add(url);
 					}
 
 					string tiltlehtmlString=htmlString;
@@ -570,6 +573,7 @@ namespace WebDataExtractor
 					if(matchResourceTags.Success)
 					{
 						url=matchResourceTags.Value.ToString();
+						strCollection.Add(url);
 					}
 
 					string tiltlehtmlString=htmlString;
@@ -643,14 +647,16 @@ namespace WebDataExtractor
 			// Also remove all character references (e.g. &nbsp;)
 			CleanedUpText = RegexCharacterReferences.Replace(CleanedUpText, " ");
 
-			// Remember this URL
+			// Remember this URL, once: IndexWebSites1 has already added the pages it crawls
 			Monitor.Enter(m_URLs);
 			// Both the addition and every read of m_URLs happen under a lock on that collection,
 			// because the crawl and the UI-facing report methods can run on different threads.
-			m_URLs.Add(BaseUri.AbsoluteUri);
+			if (!m_URLs.Contains(BaseUri.AbsoluteUri))
+				m_URLs.Add(BaseUri.AbsoluteUri);
 			Monitor.Exit(m_URLs);
 
-			// Find all the words in the page
+			// Find all the words in the page, under the lock that Search and GetWordList take
+			Monitor.Enter(m_Words);
 			foreach (Match m in RegexWords.Matches(CleanedUpText))
 			{
 				// Words are stored in upper case, and Search upper-cases its query, so lookups
@@ -680,6 +686,7 @@ namespace WebDataExtractor
 					}
 				}
 			}
+			Monitor.Exit(m_Words);
 		} // IndexWords
 
 		/// <summary>
@@ -736,10 +743,12 @@ namespace WebDataExtractor
 						AddURLs(HTMLText, BaseUri, URLs);
 						
 						// Recursion happens on the calling thread, so its depth is bounded only by
-						// Hops.
+						// Hops. The credentials go only to links on this page's own host.
 						foreach (string l_URL in URLs)
 						{
-							IndexWebSites1(new Uri(l_URL), Hops - 1, UserID, Password);
+							Uri l_Uri = new Uri(l_URL);
+							bool l_SameHost = l_Uri.Host == BaseUri.Host;
+							IndexWebSites1(l_Uri, Hops - 1, l_SameHost ? UserID : "", l_SameHost ? Password : "");
 						}
 					} // if we should recurse
 
@@ -752,9 +761,9 @@ namespace WebDataExtractor
 		
 		/// <summary>
 		/// Calls Urlgenarator.searchkeywords, then fetches every URL in scGoogle, scYahoo and scMSN
-		/// in that order, handing each page to the matching extractor. A single try surrounds all
-		/// three loops, so the first request that fails or times out also skips every later URL,
-		/// including those of the remaining lists. MetaUri and hops are not read.
+		/// in that order, handing each page to the matching extractor, which adds the result links
+		/// to m_MetaTags. A single try surrounds all three loops, so the first request that fails
+		/// or times out also skips every later URL, including those of the remaining lists. MetaUri and hops are not read.
 		/// </summary>
 		public void WebMetadata(Uri MetaUri, int hops)
 		{
@@ -780,10 +789,12 @@ namespace WebDataExtractor
 						string text = reader.ReadToEnd();
 						reader.Close();
 						request.GetResponse().Close();
-						StringCollection arr = new StringCollection();
+						StringCollection arr = m_MetaTags;
 						StringCollection sc = new StringCollection();
 						StringCollection sc1 = new StringCollection();
+						Monitor.Enter(m_MetaTags);
 						GoogleMetaTags(text,arr,sc,sc1);
+						Monitor.Exit(m_MetaTags);
 					}
 					StringCollection urlsYAhoo = Urlgenarator.scYahoo;
                     
@@ -809,10 +820,12 @@ namespace WebDataExtractor
 						text=text.Replace("\n", "");
 						text=text.Replace("\r", "");
 						text=text.Replace("\t", "");
-						StringCollection arr = new StringCollection();
+						StringCollection arr = m_MetaTags;
 						StringCollection sc = new StringCollection();
 						StringCollection sc1 = new StringCollection();
+						Monitor.Enter(m_MetaTags);
 						AddYahooKeywordUrls(text,arr);
+						Monitor.Exit(m_MetaTags);
 					}
 					StringCollection msnSearches = Urlgenarator.scMSN;
 					foreach(string cars in msnSearches)
@@ -832,10 +845,12 @@ namespace WebDataExtractor
 						text=text.Replace("\n", "");
 						text=text.Replace("\r", "");
 						text=text.Replace("\t", "");
-						StringCollection arr = new StringCollection();
+						StringCollection arr = m_MetaTags;
 						StringCollection sc = new StringCollection();
 						StringCollection sc1 = new StringCollection();
+						Monitor.Enter(m_MetaTags);
 						AllKeywordsFromMSN(text,arr);
+						Monitor.Exit(m_MetaTags);
 					}
 
 				} // try to get site
@@ -1030,7 +1045,10 @@ namespace WebDataExtractor
 					URLs.Add(l_URL);
 				}
 			Monitor.Exit(m_MetaTags);
-			string dRes= URLs.ToString();
+			StringBuilder l_SB = new StringBuilder();
+			foreach (string l_URL in URLs)
+				l_SB.Append(l_URL + "\r\n");
+			string dRes= l_SB.ToString();
 			return dRes;
 		} // SearchMetaTags
 		// adds all the words we've indexed to the collection passed
@@ -1065,8 +1083,9 @@ namespace WebDataExtractor
 		// process a URL to make it absolute instead of relative
 		private string ProcessURL(string sInput, string sURL)
 		{
-            // Appending '/' makes the backward scan stop on the first character it checks.
-            sURL = sURL + "/";
+            // A '/' is appended only to an address without a path, so the scan cuts the file name.
+            if (sURL.IndexOf("/", 8) == -1)
+                sURL = sURL + "/";
   				int i = sURL.Length;
 				while (i > 1) 
 				{
@@ -1082,7 +1101,7 @@ namespace WebDataExtractor
 				{
 					if (sInput.Substring(i) == ">")
 					{
-						sInput = sInput.Substring(0, i - 1);
+						sInput = sInput.Substring(0, i);
 						break; 
 					}
 					i = i + 1;
@@ -1091,7 +1110,7 @@ namespace WebDataExtractor
 				sInput = sInput.Replace(">","");
 				sInput = sInput.Replace("\"","");
 				sInput = sInput.Replace("'","");
-				if (sInput.IndexOf("http://") < 0)
+				if (sInput.IndexOf("http://") < 0 && sInput.IndexOf("https://") < 0)
 				{ 
 					if (!sInput.StartsWith("/") && !sURL.EndsWith("/"))
 					{

@@ -127,19 +127,19 @@ namespace WebDataExtractor
                 {
                     // FileShare.None holds the file exclusively while rows are written; the writer
                     // is closed at the end of the method.
-                    FileStream stream1 = new FileStream(saveUrlsPath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    FileStream stream1 = new FileStream(saveUrlsPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     StreamWriter writer1 = new StreamWriter(stream1);
                     // Writing always starts at offset zero of the file.
                     writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
-                    if (this.allRows || !this.allRows)
+                    if (this.allRows)
                     {
                         try
                         {
                             int i = 0;
 
                             // RowCount is read on every pass, so rows that arrive in the grid
-                            // during the export are picked up too.
-                            while (i < this.gridUrls.RowCount)
+                            // during the export are picked up too; the new-row placeholder ends it.
+                            while (i < this.gridUrls.RowCount && !this.gridUrls.Rows[i].IsNewRow)
                             {
                                 // save_First caps the export: with the default 10000, rows 0 to
                                 // 9999 are written and later rows are skipped, while 0 means no
@@ -150,10 +150,8 @@ namespace WebDataExtractor
                                     int j = 0;
                                     while (j < gridUrls.Rows[i].Cells.Count)
                                     {
-                                        // A cell whose Value is null makes ToString throw, and the
-                                        // catch below then ends the export at that row; rows
-                                        // already written stay in the file.
-                                        String data = gridUrls.Rows[i].Cells[j].Value.ToString();
+                                        // A cell whose Value is null is written as NULL below.
+                                        String data = Convert.ToString(gridUrls.Rows[i].Cells[j].Value);
                                         data = data.Trim().ToString();
                                         // Cells that are empty or whitespace after trimming are
                                         // written as the literal NULL so that each cell still
@@ -225,12 +223,12 @@ namespace WebDataExtractor
             {
                 if (this.saveMetatagPath != "")
                 {
-                    FileStream stream1 = new FileStream(saveMetatagPath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    FileStream stream1 = new FileStream(saveMetatagPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     StreamWriter writer1 = new StreamWriter(stream1);
                     writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
                                         
                     StringBuilder meta = new StringBuilder();
-                    if (this.allRows || !this.allRows)
+                    if (this.allRows)
                     {
                         try
                         {
@@ -265,8 +263,8 @@ namespace WebDataExtractor
                                         }
                                         ++j;
                                     }
+                                    writer1.WriteLine();
                                 }
-                                writer1.WriteLine();
                                 ++i;
                             }
                         }
@@ -319,15 +317,15 @@ namespace WebDataExtractor
             {
                 if (this.savePhonePath != "")
                 {
-                    FileStream stream1 = new FileStream(savePhonePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    FileStream stream1 = new FileStream(savePhonePath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     StreamWriter writer1 = new StreamWriter(stream1);
                     writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
-                    if (this.allRows || !this.allRows)
+                    if (this.allRows)
                     {
                         try
                         {
                             int i = 0;
-                            while (i < this.gridPhones.RowCount)
+                            while (i < this.gridPhones.RowCount && !this.gridPhones.Rows[i].IsNewRow)
                             {
                                 if (i < save_First || save_First == 0)
                                 {
@@ -335,9 +333,8 @@ namespace WebDataExtractor
                                     int j = 0;
                                     while (j < this.gridPhones.Rows[i].Cells.Count)
                                     {
-                                        // A null cell value throws here, and the catch ends the
-                                        // loop; rows written before it remain.
-                                        String data = gridPhones.Rows[i].Cells[j].Value.ToString();
+                                        // A null cell value is written as NULL below.
+                                        String data = Convert.ToString(gridPhones.Rows[i].Cells[j].Value);
                                         data = data.Trim().ToString();
                                         if (String.Compare(data, "", false) == 0)
                                         {
@@ -409,15 +406,15 @@ namespace WebDataExtractor
             {
                 if (this.saveEmailPath != "")
                 {
-                    FileStream stream1 = new FileStream(saveEmailPath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    FileStream stream1 = new FileStream(saveEmailPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     StreamWriter writer1 = new StreamWriter(stream1);
                     writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
-                    if (this.allRows || !this.allRows)
+                    if (this.allRows)
                     {
                         try
                         {
                             int i = 0;
-                            while (i < this.gridEmail.RowCount)
+                            while (i < this.gridEmail.RowCount && !this.gridEmail.Rows[i].IsNewRow)
                             {
                                 // The cap compares the row index, so with save_First = 3 only rows
                                 // 0, 1 and 2 reach the file.
@@ -427,7 +424,7 @@ namespace WebDataExtractor
                                         int j = 0;
                                         while (j < this.gridEmail.Rows[i].Cells.Count)
                                         {
-                                            String data = gridEmail.Rows[i].Cells[j].Value.ToString();
+                                            String data = Convert.ToString(gridEmail.Rows[i].Cells[j].Value);
                                             
                             data = data.Trim().ToString();
                                             // Whitespace-only cells trim to empty and are written
@@ -499,16 +496,16 @@ namespace WebDataExtractor
             {
                 if (this.saveFaxPath != "")
                 {
-                    FileStream stream1 = new FileStream(saveFaxPath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    FileStream stream1 = new FileStream(saveFaxPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     StreamWriter writer1 = new StreamWriter(stream1);
                     writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
-                    if (this.allRows || (!this.allRows))
+                    if (this.allRows)
                     {
                         try
                         {
 
                             int i = 0;
-                            while (i < this.gridFaxes.RowCount)
+                            while (i < this.gridFaxes.RowCount && !this.gridFaxes.Rows[i].IsNewRow)
                             {
 
                                 if (i < save_First || save_First == 0)
@@ -517,9 +514,8 @@ namespace WebDataExtractor
                                     int j = 0;
                                     while (j < this.gridFaxes.Rows[i].Cells.Count)
                                     {
-                                        // A null cell value throws here, and the outer catch ends
-                                        // the export at that row.
-                                        String data = gridFaxes.Rows[i].Cells[j].Value.ToString();
+                                        // A null cell value is written as NULL below.
+                                        String data = Convert.ToString(gridFaxes.Rows[i].Cells[j].Value);
                                         data = data.Trim().ToString();
                                         if (String.Compare(data, "", false) == 0)
                                         {
@@ -1129,7 +1125,7 @@ namespace WebDataExtractor
             }
             // When neither a usable URL nor a keyword is present, the user is asked for one and
             // the session settings dialog is shown modally.
-            if (((parseUrl == "") || (parseUrl.Length <= 7)) && this.Keywordbase == "")
+            if (((parseUrl == "") || (parseUrl.Length < 7)) && this.Keywordbase == "")
             {
                 MessageBox.Show("Please Specify Url/Keyword", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 SessionSettings form = new SessionSettings();
@@ -1255,11 +1251,13 @@ namespace WebDataExtractor
             {
                 return;
             }
-            if ((threadParse.ThreadState == ThreadState.Suspended|| threadParse.ThreadState == ThreadState.Stopped))
+            if (threadParse.ThreadState == ThreadState.Suspended)
             {
-                // The calling thread's Name must be a number that is a valid row index in
-                // gridSesion; column 2 is the Action column filled by sessionText.
-                this.gridSesion.Rows[int.Parse(Thread.CurrentThread.Name)].Cells[2].Value = "Resume";
+                // A calling worker thread's Name is its row index in gridSesion; column 2 is the
+                // Action column filled by sessionText. Other threads have no such row.
+                int row;
+                if (int.TryParse(Thread.CurrentThread.Name, out row))
+                    this.gridSesion.Rows[row].Cells[2].Value = "Resume";
                 threadParse.Resume();
             }
         }
@@ -1361,7 +1359,8 @@ namespace WebDataExtractor
                 // keyword_Urls false marks URL mode, the opposite of keywordParsing.
                 keyword_Urls = false;
                 requestStart = DateTime.Now;
-                // timer1_Tick is added as a Tick handler each time this method runs.
+                // timer1_Tick is added as the Tick handler once, however often this method runs.
+                timer1.Tick -= new System.EventHandler(this.timer1_Tick);
                 timer1.Tick += new System.EventHandler(this.timer1_Tick);
                 timer1.Enabled = true;
                 timer1.Start();

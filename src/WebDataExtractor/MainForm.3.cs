@@ -168,14 +168,23 @@ namespace WebDataExtractor
 
 					#region Abort and Stop all the running Threads 
 					// A second abort pass ends KeywordThread, which was only suspended above, and
-					// threadParse if it is still set. Exceptions from either abort are ignored.
+					// threadParse if it is still set; a suspended thread is resumed first, as only
+					// a thread that runs can be aborted. Exceptions from either abort are ignored.
 					try
 					{					
 						if(threadParse!=null)
+						{
+							if((threadParse.ThreadState & ThreadState.Suspended)!=0)
+								threadParse.Resume();
 							threadParse.Abort();
+						}
 
 						if(KeywordThread!=null)
+						{
+							if((KeywordThread.ThreadState & ThreadState.Suspended)!=0)
+								KeywordThread.Resume();
 							KeywordThread.Abort();
+						}
 					}
 
 					catch(Exception)
@@ -230,6 +239,8 @@ namespace WebDataExtractor
 					// starts without memory of visited pages.
 					m_wcSpider.m_qKnown.Clear();     // CLEAR ALL THE DATA STSORED IN SPIDER ALSO
 					m_wcSpider.m_qToDo.Clear();				
+					queueURLS.Clear();
+					urlStorage.Clear();
 				
 					StopValue=false;
 				
@@ -259,8 +270,8 @@ namespace WebDataExtractor
 					gridFaxes.Rows.Clear();	
 					gridEmail.Rows.Clear();
 				
-					// Unlike the confirmed branch, this one also empties queueURLS and urlStorage,
-					// so the duplicate check in AddURL starts empty. It also passes false to
+					// Like the confirmed branch, this one also empties queueURLS and urlStorage,
+					// so the duplicate check in AddURL starts empty. It passes false to
 					// EnableDisableButtons.
 					queueURLS.Clear();
 
@@ -314,7 +325,7 @@ namespace WebDataExtractor
 			// STARTS THE PARSING 
 			parseUrl=LiteLib.Settings.GetValue("SessionSettings-URLTextBox","");
 			parseUrl = parseUrl.Trim().ToLower();
-			if(parseUrl.StartsWith("www.") || !parseUrl.StartsWith("www.") && !parseUrl.StartsWith("http://"))
+			if(parseUrl.StartsWith("www.") || !parseUrl.StartsWith("www.") && !parseUrl.StartsWith("http://") && !parseUrl.StartsWith("https://"))
 			parseUrl = "http://"+parseUrl;
 
 
@@ -571,7 +582,7 @@ namespace WebDataExtractor
 					{
 						for(int iThread = 0; iThread < ThreadCount; iThread++)
 						{
-							if(threadsRun[iThread] != null || threadsRun[iThread].ThreadState==ThreadState.Running || threadsRun[iThread].ThreadState==ThreadState.WaitSleepJoin)
+							if(threadsRun[iThread] != null && (threadsRun[iThread].ThreadState==ThreadState.Running || threadsRun[iThread].ThreadState==ThreadState.WaitSleepJoin))
 							{							
 								threadsRun[iThread]  = null;
 							}
@@ -705,9 +716,17 @@ namespace WebDataExtractor
 							// All workers lock the same parseUrl string during a session, so
 							// ParseUri1 runs for one URI at a time. m_httpWebRequest is reused by
 							// this thread across iterations.
-							Monitor.Enter(parseUrl);
-							ParseUri1(uri, ref m_httpWebRequest);
-							Monitor.Exit(parseUrl);																					
+							// The lock is let go even when ParseUri1 throws or the thread is aborted.
+							string lockedUrl = parseUrl;
+							Monitor.Enter(lockedUrl);
+							try
+							{
+								ParseUri1(uri, ref m_httpWebRequest);
+							}
+							finally
+							{
+								Monitor.Exit(lockedUrl);
+							}																					
 						}
 
 						else
@@ -764,8 +783,9 @@ namespace WebDataExtractor
 		{
 			bool bValid = true;
 
-			// checks for URL if it is within identified patterns	
-			string str=MetaUri.AbsoluteUri.ToUpper();
+			// checks for URL if it is within identified patterns; the host is left out, so a
+			// site under .au or a host such as www.gifts.com is not taken for a file type
+			string str=MetaUri.AbsoluteUri.ToUpper().Replace(MetaUri.Host.ToUpper(),"");
 			string[] removeValue=new string[]{"MAILTO:",".GIF","SWF",".ICO",".CHM",".CFM",".CSS",".JPG",".JPEG",".ZIP","JAVASCRIPT",
 												 ".PDF",".PS",".GZ",".AU",".MPG",".MOV",".EXE",".DOC"};
 			for(int nIndex=0;bValid && nIndex<removeValue.Length;++nIndex)
@@ -840,13 +860,13 @@ namespace WebDataExtractor
 		
 		/// <summary>
 		/// Reads entries from txtbox_DonotExtractSites. Each non-empty entry sets bValid to whether
-		/// the URL contains it, and the loop stops at the first miss, so the result is true only
-		/// when every entry occurs. With entries "a" and "b", a URL containing only "a" gives
-		/// false, and an empty setting also gives false.
+		/// the URL contains it, and the loop stops at the first hit, so the result is true when
+		/// any entry occurs. With entries "a" and "b", a URL containing only "a" gives true, and
+		/// an empty setting gives false.
 		/// </summary>
 		private static bool FilterData_DoNotExtractSites(string Url)
 		{
-			bool bValid=true;
+			bool bValid=false;
 
 			try
 			{
@@ -857,7 +877,7 @@ namespace WebDataExtractor
 
 				if(FilterCond !="")
 				{
-					for(int nIndex=0;bValid && nIndex<Data_MustSites.Length;++nIndex)
+					for(int nIndex=0;!bValid && nIndex<Data_MustSites.Length;++nIndex)
 					{	
 						if(Data_MustSites[nIndex]!="")
 						{			

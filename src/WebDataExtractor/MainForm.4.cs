@@ -62,17 +62,18 @@ namespace WebDataExtractor
 			this.editSessionToolStripMenuItem.Enabled = false;
 			this.stopSessionToolStripMenuItem.Enabled = true;
 
+			timer1.Tick -= new EventHandler(timer1_Tick);
 			timer1.Tick += new EventHandler(timer1_Tick);
 			timer1.Enabled = true;
 			timer1.Start();
 
 			this.prgBarSession.Minimum = 0;
-			// With every engine selected the bar covers six engines' worth of links, e.g. 10 links
-			// per engine gives a maximum of 60; the same total appears in the "SitesProcessed"
-			// label.
+			// With every engine selected the bar covers the seven parsers' worth of links, e.g. 10
+			// links per engine gives a maximum of 70; the same total appears in the
+			// "SitesProcessed" label.
 			if (selectedEngine == "All SearchEngines")
 			{
-				linksNumber_count = nLinksNumber * 6;
+				linksNumber_count = nLinksNumber * 7;
 				this.prgBarSession.Maximum = linksNumber_count;
 			}
 			else
@@ -301,31 +302,31 @@ namespace WebDataExtractor
 					}
 					if (strStatus == "Yahoo")
 					{
-						this.gridSesion.Rows.Add(ItemCount.ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
+						this.gridSesion.Rows.Add((ItemCount + 1).ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
 						style.ForeColor = Color.Red;
 						gridSesion.Rows[keywordCount1 - 1].DefaultCellStyle = style;
 					}
 					if (strStatus == "Msn")
 					{
-						this.gridSesion.Rows.Add(ItemCount.ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
+						this.gridSesion.Rows.Add((ItemCount + 1).ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
 						style.ForeColor = Color.DeepSkyBlue;
 						gridSesion.Rows[keywordCount1 - 1].DefaultCellStyle = style;
 					}
 					if (strStatus == "Ask")
 					{
-						this.gridSesion.Rows.Add(ItemCount.ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
+						this.gridSesion.Rows.Add((ItemCount + 1).ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
 						style.ForeColor = Color.Green;
 						gridSesion.Rows[keywordCount1 - 1].DefaultCellStyle = style;
 					}
 					if (strStatus == "AllTheWeb")
 					{
-						this.gridSesion.Rows.Add(ItemCount.ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
+						this.gridSesion.Rows.Add((ItemCount + 1).ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
 						style.ForeColor = Color.Navy;
 						gridSesion.Rows[keywordCount1 - 1].DefaultCellStyle = style;
 					}
 					if (strStatus == "AltaVista")
 					{
-						this.gridSesion.Rows.Add(ItemCount.ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
+						this.gridSesion.Rows.Add((ItemCount + 1).ToString(), System.DateTime.Now.ToString(), strStatus, UrlValue, null, null);
 						style.ForeColor = Color.DarkRed;
 						gridSesion.Rows[keywordCount1 - 1].DefaultCellStyle = style;
 					}
@@ -412,6 +413,8 @@ namespace WebDataExtractor
 					Regex reee = new Regex(patternn, options);
 					string[] allMatchResults = reee.Split(url);
 					int no_results = allMatchResults.Length;
+					if (no_results < 2)
+						continue;
 					refine = allMatchResults[no_results - 1].ToString();
 
 					if (refine.StartsWith("/") && !refine.StartsWith("//"))

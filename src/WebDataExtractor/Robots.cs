@@ -51,7 +51,8 @@ namespace WebDataExtractor
 
          try
          {
-            string sRobotsURL = sURL + "/robots.txt";
+            // URLIsDisallowed passes the host alone, so the scheme is put before it.
+            string sRobotsURL = "http://" + sURL + "/robots.txt";
             Uri uriWebPage = new Uri(sRobotsURL);
             WebRequest webRequestWebPage = HttpWebRequest.Create(uriWebPage);
             ((HttpWebRequest)webRequestWebPage).UserAgent = Application.ProductName; 
