@@ -239,12 +239,12 @@ namespace DomainWalkerDemo
         private ArrayList nallDomains = new ArrayList();
 
         /// <summary>
-        /// The current thread's Name must parse as an integer. While that number is below the
+        /// The current thread's Name must parse as an integer. Counting up from that number to the
         /// Timeout setting, this repeats a walk with the n_ values once a second.
         /// </summary>
         public void Session_values()
         {
-            while (int.Parse(System.Threading.Thread.CurrentThread.Name) < WebDataExtractor.Properties.Settings.Default.Timeout)
+            for (int n = int.Parse(System.Threading.Thread.CurrentThread.Name); n < WebDataExtractor.Properties.Settings.Default.Timeout; n++)
             {
                 System.Threading.Thread.Sleep(1000);
                 walk(n_strthisHost, n_StrLink, n_MaxDepth, n_CurrentDepth, n_SubTree, n_allDomains);

@@ -101,15 +101,16 @@ namespace WebDataExtractor
             
             Urlgenarator.searchkeywords();
             StringCollection googleColle= Urlgenarator.scGoogle;
+            ArrayList colle = new ArrayList();
             foreach (String scstring in googleColle)
             {
             text = Httpwebrequest(scstring);
+            colle.AddRange(GoogleKeywordUrls(text));
             }
-            ArrayList colle = GoogleKeywordUrls(text);
             foreach (String google in colle)
             {
                 Uri url = new Uri(google);
-                index.IndexWebSites(url, Hops, m_Form, m_Timeout, null, null);
+                index.IndexWebSites(url, Hops, m_Form, m_Timeout, "", "");
             }
         }       
         /// <summary>
@@ -431,6 +432,7 @@ namespace WebDataExtractor
                     if (firstMatch.Success)
                     {
                         url = firstMatch.Value.ToString();
+                        searchYahoo.Add(url);
                     }
                     
                     //reg exp for description of all links
@@ -533,6 +535,7 @@ namespace WebDataExtractor
                     if (firstMatch.Success)
                     {
                         url = firstMatch.Value.ToString();
+                        strCollection.Add(url);
                     }
 
                     //reg exp for title of all links

@@ -425,9 +425,9 @@ namespace WebDataExtractor
         static object obj = new object();
 
         /// <summary>
-        /// Parses the meta tags of Content, indexes the Body field into the shared word list, and
-        /// calls MetaTagsText on the UI thread using the Description, Title, keywords and Body
-        /// fields; any failure, including a malformed Url, is swallowed.
+        /// Parses the meta tags of Content, indexes its body into the shared word list, and calls
+        /// MetaTagsText on the UI thread with its description, title, keywords and body; any
+        /// failure, including a malformed Url, is swallowed.
         /// </summary>
         public void LogMetaTags(string Url, string Content, bool Sitebody)
         {
@@ -443,21 +443,30 @@ namespace WebDataExtractor
                 String Domain = uri.Authority;
                 Domain = Domain.Substring(Domain.LastIndexOf(".") + 1);
                 List<System.Web.UI.HtmlControls.HtmlMeta> metaList = DomainWalkerDemo.MetatagParser.Parse(Content);
-                // The Body field, not the Content argument, is what gets indexed, so the result
-                // depends on which page last set Body.
-                IndexUrls.IndexWords(Body, uri);
+                // The page's own description, title, keywords and body come from its parsed list,
+                // not from the fields that other pages set.
+                string description = "", title = "", keyword = "", body = "";
+                foreach (System.Web.UI.HtmlControls.HtmlMeta meta in metaList)
+                {
+                    string name = meta.Name.ToLower();
+                    if (name == "description") description = meta.Content;
+                    if (name == "title") title = meta.Content;
+                    if (name == "keywords") keyword = meta.Content;
+                    if (name == "body") body = meta.Content;
+                }
+                IndexUrls.IndexWords(body, uri);
                 IndexUrls.GetWordList(Words, ref UniqueURLs);
 
 
                 if (Sitebody)
                 {
-                    this.Invoke(logMeta, URL, parsedUrl, Domain, Description, Title, keywords, Body);
+                    this.Invoke(logMeta, URL, parsedUrl, Domain, description, title, keyword, body);
 
 
                 }
                 else
                 {
-                    this.Invoke(logMeta, URL, parsedUrl, Domain, Description, Title, keywords, "");
+                    this.Invoke(logMeta, URL, parsedUrl, Domain, description, title, keyword, "");
                 }
 
 
@@ -573,10 +582,10 @@ namespace WebDataExtractor
                 {
                     m_strAgent = "Mozilla/4.0 (compatible; MSIE 5.5; Windows NT 5.0)";
 
-                    // Pause loop: tot starts as the milliseconds from the last fetch to now, a
-                    // value at or below zero, and grows by 100 per sleep until it reaches
-                    // m_nPause. For example, with the last fetch 300 ms ago and m_nPause 1000, tot
-                    // goes from -300 to 1000 in 13 sleeps of about 100 ms.
+                    // Pause loop: tot starts as the milliseconds from the last fetch to now and
+                    // grows by 100 per sleep until it reaches m_nPause. For example, with the last
+                    // fetch 300 ms ago and m_nPause 1000, tot goes from 300 to 1000 in 7 sleeps of
+                    // about 100 ms.
                     if (m_nPause > 0)
                     {
                         int tot = 0;
@@ -589,7 +598,7 @@ namespace WebDataExtractor
                                 // the first request still waits the full m_nPause.
                                 if (m_tmFetchTime != DateTime.MinValue)
                                 {
-                                    tot = (int)(m_tmFetchTime - DateTime.Now).TotalMilliseconds;
+                                    tot = (int)(DateTime.Now - m_tmFetchTime).TotalMilliseconds;
                                 }
                             }
 
@@ -621,7 +630,7 @@ namespace WebDataExtractor
                     string strUrl = uri.AbsoluteUri;
                     // Create a new Uri object.
                     Uri uri1 = new Uri(strUrl);
-                    if (!(strUrl.StartsWith("http://")))
+                    if (!(strUrl.StartsWith("http://")) && !(strUrl.StartsWith("https://")))
                         strUrl = "http://" + strUrl;
                     HttpWebRequest req = (HttpWebRequest)WebRequest.Create(strUrl);
 
@@ -735,9 +744,12 @@ namespace WebDataExtractor
                             }
                             catch (Exception)
                             {
+                                response.Close();
                             }
 
                         }
+                        else
+                            response.Close();
                         // size stays 1 if the file cannot be inspected.
                         long size = 1;
                         try
@@ -814,9 +826,9 @@ namespace WebDataExtractor
                     {
                         string ext = extn;
 
-                        // An entry matches when the URL ends with it or contains it anywhere, so
-                        // ".pdf" also matches "/file.pdf?x=1".
-                        if (uri.AbsoluteUri.ToLower().EndsWith(ext) || uri.AbsoluteUri.ToLower().IndexOf(ext.Trim()) != -1)
+                        // A non-empty entry matches when the URL ends with it or contains it
+                        // anywhere, so ".pdf" also matches "/file.pdf?x=1".
+                        if (ext.Trim().Length > 0 && (uri.AbsoluteUri.ToLower().EndsWith(ext) || uri.AbsoluteUri.ToLower().IndexOf(ext.Trim()) != -1))
                         {
                             Binaryurl = false;
                             gridSesion.Rows[int.Parse(Thread.CurrentThread.Name)].Cells[2].Value = "Download";
@@ -926,7 +938,7 @@ namespace WebDataExtractor
 
                             textboxContentlenh = (strContent2.Length / 1024);
 
-                            txtbox_ContentLengh.Text = textboxContentlenh.ToString() + " Kb/s";
+                            txtbox_ContentLengh.Text = textboxContentlenh.ToString() + " Kb";
 
                             // The label and bar are updated here only for crawls deeper than one
                             // level.
@@ -1080,12 +1092,6 @@ namespace WebDataExtractor
                         }
                         // AllHosts is local to this call; n_allDomains is pointed at it after the
                         // page URL has been added when it appears in allMetatags.
-                        if (allMetatags.Contains(domain1))
-                        {
-                            AllHosts.Add(domain1);
-                            MetatagsCount.Add(domain1);
-                        }
-                        n_allDomains = AllHosts;
                         if (allMetatags.Contains(domain1))
                         {
                             AllHosts.Add(domain1);
@@ -1281,7 +1287,7 @@ namespace WebDataExtractor
                         if (WebDepth == 1 && a_Urls.Count > 0)
                         {
                             lblSitesprocessed.Text = "Sites Processed:" + a_Urls.Count + "/" + WebDepth;
-                            prgBarSession.Value = a_Urls.Count;
+                            prgBarSession.Value = Math.Min(a_Urls.Count, prgBarSession.Maximum);
                             prgBarSession.Maximum = WebDepth;
 
                             return;

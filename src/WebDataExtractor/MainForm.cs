@@ -665,13 +665,14 @@ namespace WebDataExtractor
 				{
 					if(gridUrls.SelectedRows.Count>0)
 					{
-						// Each selected row is removed from the grid and the caption count is then
-						// refreshed. The URL stays in Remove_ContainUrls, so it is not shown again
+						// Each selected row but the new-row placeholder is removed from the grid and
+						// the caption count is then refreshed. The URL stays in Remove_ContainUrls, so it is not shown again
 						// later.
 						foreach(var data in gridUrls.SelectedRows)
 						{
 							DataGridViewRow r = (DataGridViewRow)data;
-							gridUrls.Rows.Remove(r);
+							if (!r.IsNewRow)
+								gridUrls.Rows.Remove(r);
 						}
 						int grdUrls =gridUrls.Rows.Count;
 						grdUrls--;
@@ -701,7 +702,8 @@ namespace WebDataExtractor
 						foreach(var data in gridMetaTag.SelectedRows)
 						{
 							DataGridViewRow r = (DataGridViewRow)data;
-							gridMetaTag.Rows.Remove(r);
+							if (!r.IsNewRow)
+								gridMetaTag.Rows.Remove(r);
 						}
 						int grdMetatags =gridMetaTag.Rows.Count ;
             
@@ -730,7 +732,8 @@ namespace WebDataExtractor
 						foreach(var data in gridPhones.SelectedRows)
 						{
 							DataGridViewRow r = (DataGridViewRow)data;
-							gridPhones.Rows.Remove(r);
+							if (!r.IsNewRow)
+								gridPhones.Rows.Remove(r);
 						}
 						int grdPhones =gridPhones.Rows.Count;
             
@@ -759,7 +762,8 @@ namespace WebDataExtractor
 						foreach(var data in gridFaxes.SelectedRows)
 						{
 							DataGridViewRow r = (DataGridViewRow)data;
-							gridFaxes.Rows.Remove(r);
+							if (!r.IsNewRow)
+								gridFaxes.Rows.Remove(r);
 						}
 						int grdFax= gridFaxes.RowCount;
 						grdFax--;
@@ -788,7 +792,8 @@ namespace WebDataExtractor
 						foreach(var data in gridEmail.SelectedRows)
 						{
 							DataGridViewRow r = (DataGridViewRow)data;
-							gridEmail.Rows.Remove(r);
+							if (!r.IsNewRow)
+								gridEmail.Rows.Remove(r);
 						}
 						int grdEmails = gridEmail.Rows.Count;
 						grdEmails--;

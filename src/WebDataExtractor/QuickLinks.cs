@@ -251,12 +251,11 @@ namespace WebDataExtractor
 		}
 
 		/// <summary>
-		/// A mailto target opens a new message in the default mail client; if no handler is
-		/// registered, Shell.Open throws, and nothing here catches it.
+		/// The Help link shows the help file that Help > Index shows, from beside the executable.
 		/// </summary>
 		private void lnklbl_Suport_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			Shell.Open("mailto:sales@reseller.example");
+			Help.ShowHelp(this, AppDomain.CurrentDomain.BaseDirectory + "FileonWebExtractor.chm");
 		}
 
 		private void lnklbl_Suport1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)

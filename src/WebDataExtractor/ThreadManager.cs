@@ -131,7 +131,6 @@ namespace WebDataExtractor
 					{
 						object message = m_Messages.Dequeue();
 						m_MessageReceiveMethod(message);
-						MessageBox.Show((string)message);
 	
 					}
 

@@ -262,6 +262,7 @@ namespace WebDataExtractor
             this.rbtn_saveUrls_Doc.TabStop = true;
             this.rbtn_saveUrls_Doc.Text = "Doc or RTF ";
             this.rbtn_saveUrls_Doc.UseVisualStyleBackColor = true;
+            this.rbtn_saveUrls_Doc.CheckedChanged += new System.EventHandler(this.rbtn_saveUrls_Doc_CheckedChanged);
             // 
             // rbtnText
             // 
@@ -358,9 +359,9 @@ namespace WebDataExtractor
                 str_Time = str_Time.Replace(':', '_');
                 str_Time = str_Time.Replace("PM", "").Trim().ToString();
                 str_Time = str_Time.Replace("AM", "").Trim().ToString();
-                // Seeds the dialog with the load-time default rather than the current box text, so
-                // an extension already changed by a format button is not carried over.
-                s.FileName = MselectedPath;
+                // Seeds the dialog with the current box text, so an extension already changed by a
+                // format button is carried over.
+                s.FileName = txtFileName_urls.Text;
                 s.Filter = " File Format(*.CSV,*.txt,*.html,*.xls,*.doc)|*.CSV;*.txt;*.html;*.xls;*.doc | All Files(*.*)|*.*";
                 // Cancelling the dialog leaves the existing path untouched.
                 if (s.ShowDialog() == DialogResult.OK)
@@ -402,11 +403,9 @@ namespace WebDataExtractor
 
         private void rbtnHTML_CheckedChanged(object sender, EventArgs e)
         {
-            // Takes everything from the last dot onward, ".txt" in the default name. If the name
-            // has no dot, LastIndexOf returns -1 and Substring throws. CheckedChanged also fires
-            // when this button is unchecked.
-            string str_File = txtFileName_urls.Text.Substring(txtFileName_urls.Text.LastIndexOf('.'));
-            txtFileName_urls.Text = txtFileName_urls.Text.Replace(str_File, ".html");
+            // Swaps the file name's extension, ".txt" in the default name, or adds one when it
+            // has none. CheckedChanged also fires when this button is unchecked.
+            txtFileName_urls.Text = System.IO.Path.ChangeExtension(txtFileName_urls.Text, ".html");
         }
 
         /// <summary>
@@ -414,8 +413,7 @@ namespace WebDataExtractor
         /// </summary>
         private void rbtnExcel_CheckedChanged(object sender, EventArgs e)
         {
-            string str_File = txtFileName_urls.Text.Substring(txtFileName_urls.Text.LastIndexOf('.'));
-            txtFileName_urls.Text = txtFileName_urls.Text.Replace(str_File, ".xls");
+            txtFileName_urls.Text = System.IO.Path.ChangeExtension(txtFileName_urls.Text, ".xls");
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -431,8 +429,7 @@ namespace WebDataExtractor
         /// </summary>
         private void rbtnText_CheckedChanged(object sender, EventArgs e)
         {
-            string str_File = txtFileName_urls.Text.Substring(txtFileName_urls.Text.LastIndexOf('.'));
-            txtFileName_urls.Text = txtFileName_urls.Text.Replace(str_File, ".CSV");
+            txtFileName_urls.Text = System.IO.Path.ChangeExtension(txtFileName_urls.Text, ".CSV");
         }
 
         /// <summary>
@@ -440,14 +437,12 @@ namespace WebDataExtractor
         /// </summary>
         private void rbtnTextall_CheckedChanged(object sender, EventArgs e)
         {
-            string str_File = txtFileName_urls.Text.Substring(txtFileName_urls.Text.LastIndexOf('.'));
-            txtFileName_urls.Text = txtFileName_urls.Text.Replace(str_File, ".txt");
+            txtFileName_urls.Text = System.IO.Path.ChangeExtension(txtFileName_urls.Text, ".txt");
         }
 
         private void rbtn_saveUrls_Doc_CheckedChanged(object sender, EventArgs e)
         {
-            string str_File = txtFileName_urls.Text.Substring(txtFileName_urls.Text.LastIndexOf('.'));
-            txtFileName_urls.Text = txtFileName_urls.Text.Replace(str_File, ".rtf");
+            txtFileName_urls.Text = System.IO.Path.ChangeExtension(txtFileName_urls.Text, ".rtf");
         }
 
 

@@ -72,38 +72,31 @@ namespace WebDataExtractor
         private void radioButton3_CheckedChanged(object sender, EventArgs e)
         {
             // CheckedChanged fires on uncheck as well as check, so this also runs when the user
-            // leaves this format. Everything from the last '.' is swapped, e.g.
-            // "C:\Apps\Faxes_3_05_09.txt" gives ext6 ".txt" and becomes
-            // "C:\Apps\Faxes_3_05_09.CSV". The text must contain a '.', which the Load default
-            // always has.
-            string ext6 = txtFileName_faxes.Text.Substring(txtFileName_faxes.Text.LastIndexOf('.'));
-            txtFileName_faxes.Text = txtFileName_faxes.Text.Replace(ext6.ToString(), ".CSV");
+            // leaves this format. The file name's extension is swapped, or added when it has
+            // none, e.g. "C:\Apps\Faxes_3_05_09.txt" becomes "C:\Apps\Faxes_3_05_09.CSV".
+            txtFileName_faxes.Text = System.IO.Path.ChangeExtension(txtFileName_faxes.Text, ".CSV");
         }
 
         private void radioButton4_CheckedChanged(object sender, EventArgs e)
         {
-            string ext7 = txtFileName_faxes.Text.Substring(txtFileName_faxes.Text.LastIndexOf('.'));
             // Same extension swap as the CSV handler, giving ".txt" to match the default name from
             // Load.
-            txtFileName_faxes.Text = txtFileName_faxes.Text.Replace(ext7.ToString(), ".txt");
+            txtFileName_faxes.Text = System.IO.Path.ChangeExtension(txtFileName_faxes.Text, ".txt");
         }
 
         private void radioButton5_CheckedChanged(object sender, EventArgs e)
         {
-            string ext8 = txtFileName_faxes.Text.Substring(txtFileName_faxes.Text.LastIndexOf('.'));
-            txtFileName_faxes.Text = txtFileName_faxes.Text.Replace(ext8.ToString(), ".html");
+            txtFileName_faxes.Text = System.IO.Path.ChangeExtension(txtFileName_faxes.Text, ".html");
         }
 
         private void radioButton6_CheckedChanged(object sender, EventArgs e)
         {
-            string ext9 = txtFileName_faxes.Text.Substring(txtFileName_faxes.Text.LastIndexOf('.'));
-            txtFileName_faxes.Text = txtFileName_faxes.Text.Replace(ext9.ToString(), ".xls");
+            txtFileName_faxes.Text = System.IO.Path.ChangeExtension(txtFileName_faxes.Text, ".xls");
         }
 
         private void rbtn_saveUrls_Doc_CheckedChanged(object sender, EventArgs e)
         {
-            string ext9 = txtFileName_faxes.Text.Substring(txtFileName_faxes.Text.LastIndexOf('.'));
-            txtFileName_faxes.Text = txtFileName_faxes.Text.Replace(ext9.ToString(), ".doc");
+            txtFileName_faxes.Text = System.IO.Path.ChangeExtension(txtFileName_faxes.Text, ".doc");
         }
         private void frmsaveFaxes_Load(object sender, EventArgs e)
         {

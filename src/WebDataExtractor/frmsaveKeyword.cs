@@ -150,39 +150,32 @@ namespace WebDataExtractor
 		private void btnSave_keyword_Click(object sender, EventArgs e)
 		{
 			str1 = filenametxtbox_keyword.Text;
-			// Each branch swaps everything from the last dot onward for the format's extension,
-			// e.g. "C:\out\list.txt" with Text(CSV) gives ".txt" and then "C:\out\list.csv".
-			// Replace changes every occurrence of that text, not only the last one. A name without
-			// a dot makes LastIndexOf return -1, and Substring then throws.
+			// Each branch swaps the file name's extension for the format's, or adds it when the
+			// name has none, e.g. "C:\out\list.txt" with Text(CSV) becomes "C:\out\list.csv".
 			if (rdbtnText_keyword.Checked)
 			{
-				str = str1.Substring(str1.LastIndexOf("."));
-				str1 = str1.Replace(str, ".csv");
+				str1 = Path.ChangeExtension(str1, ".csv");
 				Kpath = str1;
 			}
 			else if (rdbtnTextALL_keyword.Checked)
 			{
-				str = str1.Substring(str1.LastIndexOf("."));
-				str1 = str1.Replace(str, ".txt");
+				str1 = Path.ChangeExtension(str1, ".txt");
 				Kpath = str1;
 			}
 			else if (rdbtnHTML_keyword.Checked)
 			{
-				str = str1.Substring(str1.LastIndexOf("."));
-				str1 = str1.Replace(str, ".htm");
+				str1 = Path.ChangeExtension(str1, ".htm");
 				Kpath = str1;
 			}
 			else if (rdbtnExcel_keyword.Checked)
 			{
-				str = str1.Substring(str1.LastIndexOf("."));
-				str1 = str1.Replace(str, ".xls");
+				str1 = Path.ChangeExtension(str1, ".xls");
 				Kpath = str1;
 			}
 			else if (rdbtndoc_keyword.Checked)
 			{
-				str = str1.Substring(str1.LastIndexOf("."));
 				// Kpath is not set in this branch; FormClosing copies str1 into it.
-				str1 = str1.Replace(str, ".rtf");
+				str1 = Path.ChangeExtension(str1, ".rtf");
 			}
 			else
 			{
@@ -209,15 +202,16 @@ namespace WebDataExtractor
 			}
 			if (rdbtnCSV_keyword.Checked)
 			{
-				tab = "\r\n";
+				tab = ",";
 			}
 			if (rdbtnOtherchar_keyword.Checked)
 			{
 				tab = otherChartxtbox_keyword.Text;
 			}
 			// Items 0, 1 and 2 are the URLs, Headers and Keyword entries added by the designer.
-			// The flags are only ever set to true here, so an unchecked field keeps whatever value
-			// the static already held.
+			// The flags are cleared first, so an unchecked field is not left on from an earlier
+			// export.
+			urls = headres = keyword = false;
 			if (lstView_keyword.Items[0].Checked)
 			{
 				urls = true;
@@ -247,6 +241,7 @@ namespace WebDataExtractor
 				{
 					filenametxtbox_keyword.Text = file_save.FileName.ToString();
 				}
+				file_save.Dispose();
 				
 			}
 			catch(ArgumentException args)
@@ -302,12 +297,14 @@ namespace WebDataExtractor
 			if (lstView_keyword.Items.Count > 0)
 			{
 				lstView_keyword.Items[0].Checked = true;
-				// Needs at least one selected item, because SelectedIndices[0] is read without a
-				// check.
-				int position = lstView_keyword.SelectedIndices[0];
-				if (position > 0)
+				// The selected item moves up one place; with none selected there is nothing to move.
+				if (lstView_keyword.SelectedIndices.Count > 0)
 				{
-					lstView_keyword.Items[position].Checked = true;
+					int position = lstView_keyword.SelectedIndices[0];
+					if (position > 0)
+					{
+						SwapElements(position);
+					}
 				}
 			}
 		}

@@ -72,30 +72,26 @@ namespace WebDataExtractor
 
         private void radioButton3_CheckedChanged(object sender, System.EventArgs e)
         {
-            // Everything from the last '.' onward is treated as the extension and swapped, so
+            // The file name's extension is swapped, or added when it has none, so
             // "…\Metatags_3_45_10.txt" becomes "…\Metatags_3_45_10.CSV"; the handler runs on both
             // checking and unchecking.
-            string tmpstr = txtFilename_Metatag.Text.Substring(txtFilename_Metatag.Text.LastIndexOf('.'));
-            txtFilename_Metatag.Text = txtFilename_Metatag.Text.Replace(tmpstr, ".CSV");
+            txtFilename_Metatag.Text = System.IO.Path.ChangeExtension(txtFilename_Metatag.Text, ".CSV");
         }
 
         private void radioButton4_CheckedChanged(object sender, System.EventArgs e)
         {
-            string tmpstr = txtFilename_Metatag.Text.Substring(txtFilename_Metatag.Text.LastIndexOf('.'));
-            txtFilename_Metatag.Text = txtFilename_Metatag.Text.Replace(tmpstr, ".txt");
+            txtFilename_Metatag.Text = System.IO.Path.ChangeExtension(txtFilename_Metatag.Text, ".txt");
         }
 
         private void radioButton5_CheckedChanged(object sender, System.EventArgs e)
         {
 
-            string tmpstr = txtFilename_Metatag.Text.Substring(txtFilename_Metatag.Text.LastIndexOf('.'));
-            txtFilename_Metatag.Text = txtFilename_Metatag.Text.Replace(tmpstr, ".html");
+            txtFilename_Metatag.Text = System.IO.Path.ChangeExtension(txtFilename_Metatag.Text, ".html");
         }
 
         private void radioButton6_CheckedChanged(object sender, System.EventArgs e)
         {
-            string tmpstr = txtFilename_Metatag.Text.Substring(txtFilename_Metatag.Text.LastIndexOf('.'));
-            txtFilename_Metatag.Text = txtFilename_Metatag.Text.Replace(tmpstr, ".xls");
+            txtFilename_Metatag.Text = System.IO.Path.ChangeExtension(txtFilename_Metatag.Text, ".xls");
         }
 
         private void button2_Click(object sender, System.EventArgs e)
@@ -116,8 +112,7 @@ namespace WebDataExtractor
         /// </summary>
         private void rdbtn_saveMetatags_Doc_CheckedChanged(object sender, EventArgs e)
         {
-            string tmpstr = txtFilename_Metatag.Text.Substring(txtFilename_Metatag.Text.LastIndexOf('.'));
-            txtFilename_Metatag.Text = txtFilename_Metatag.Text.Replace(tmpstr, ".rtf");
+            txtFilename_Metatag.Text = System.IO.Path.ChangeExtension(txtFilename_Metatag.Text, ".rtf");
         }
 
         private void radioButton2_CheckedChanged(object sender, EventArgs e)
