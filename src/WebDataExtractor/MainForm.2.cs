@@ -294,6 +294,9 @@ namespace WebDataExtractor
                                 catch (Exception exception1) { }
                                 ++i;
                             }
+                            // Each selected row ends its own line, as in the all-rows export.
+                            if (!row.IsNewRow)
+                                writer1.WriteLine();
                         }
                     }
                     // Closing the writer flushes its buffer and releases the exclusive lock on the

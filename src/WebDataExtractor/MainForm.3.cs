@@ -99,6 +99,8 @@ namespace WebDataExtractor
 										
 							if(m_openfile1.ShowDialog() == DialogResult.OK)
 							{							
+								// Every row of each grid is saved here, not a selection.
+								allRows=true;
 								string filedtime;
 								if(gridMetaTag.Rows.Count>1)
 								{								
@@ -161,6 +163,7 @@ namespace WebDataExtractor
 									saveFaxPath= m_openfile1.SelectedPath +@"\Faxes_"+filedtime+ "" + ".txt";		
 									saveFaxes();
 								}
+								allRows=false;
 							}
 						}
 					}				

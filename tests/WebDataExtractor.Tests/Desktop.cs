@@ -4,8 +4,9 @@ using System.IO;
 namespace WebDataExtractor.Tests
 {
     /// <summary>
-    /// Puts the stand-ins of stubs/bin first on the path, as the start command does, and reads
-    /// what the browser and file manager stand-in was asked to open.
+    /// Puts the stand-ins of stubs/bin first on the path and in MONO_HELP_VIEWER, as the start
+    /// command does, and reads what the browser, file manager and help viewer stand-in was asked
+    /// to open.
     /// </summary>
     static class Desktop
     {
@@ -20,6 +21,7 @@ namespace WebDataExtractor.Tests
             Stubs = Path.Combine(dir, "stubs");
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Stubs, "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("XDG_OPEN_LOG", Log);
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", Path.Combine(Stubs, "bin", "help-viewer"));
         }
 
         public static string[] Opened()

@@ -67,12 +67,43 @@ namespace WebDataExtractor.Tests
         }
 
         [Fact]
+        public void FormatButtonsSetTheExtensionOfAnyNameAndSaveReplacesAWholeFileWithTheChosenRows()
+        {
+            using (var app = FilledForm(0))
+            {
+                Directory.CreateDirectory(Folder);
+                File.WriteAllText(Path.Combine(Folder, "faxes.html"), new string('x', 500));
+                app.On(() =>
+                {
+                    app.Form.FaxDelegate("(555) 765-9999", "www.b.example", "example", "http://www.b.example/");
+                    var faxes = (DataGridView)app.Form.Controls.Find("gridFaxes", true).Single();
+                    faxes.ClearSelection();
+                    faxes.Rows[1].Selected = true;
+                });
+                Save(app, "savebtnts_Fax", "txtFileName_faxes", "faxes", "rbtn_savefax_Tab", "button1", "radioButton5", true, "rdbtn_fax_selectedrows", true);
+                Assert.Equal(string.Concat(new[] { "(555) 765-9999", "www.b.example", "example", "http://www.b.example/" }.Select(c => "\t" + c + NL)),
+                    File.ReadAllText(Path.Combine(Folder, "faxes.html")));
+                Save(app, "savebtnts_Urls", "txtFileName_urls", "urls", "rbbtn_saveUrls_Tab", "button1", "rbtn_saveUrls_Doc", true);
+                Assert.True(File.Exists(Path.Combine(Folder, "urls.rtf")));
+                Save(app, "Savebtnts_Metatags", "txtFilename_Metatag", "meta", "rbtn_saveMetatags_tab", "button1", "radioButton6", true);
+                Assert.True(File.Exists(Path.Combine(Folder, "meta.xls")));
+            }
+        }
+
+        [Fact]
         public void SaveWritesAtMostTheFirstRowsOfTheSettingAndCancelWritesNothing()
         {
             using (var app = FilledForm(2))
             {
                 string phones = Save(app, "savebtnts_Phones", "txtFilename_Phone", "first.txt", "rbtn_savephones_Tab");
                 Assert.Equal(new[] { "\t(555) 123-4567", "\t(555) 222-3333" }, phones.Split('\n').Where(l => l.StartsWith("\t(")));
+                app.On(() =>
+                {
+                    app.Form.MetaTagsText("http://www.a.example/c.html", "http://www.a.example", "example", "", "C", "", "");
+                    app.Form.MetaTagsText("http://www.a.example/d.html", "http://www.a.example", "example", "", "D", "", "");
+                });
+                string meta = Save(app, "Savebtnts_Metatags", "txtFilename_Metatag", "first-meta.txt", "rbtn_saveMetatags_tab");
+                Assert.Equal(new[] { "\thttp://www.a.example/", "\thttp://www.a.example/c.html", "" }, meta.Split(new[] { NL }, System.StringSplitOptions.None).Select(l => l.Split('\t').Take(2).Aggregate((a, b) => a + "\t" + b)));
                 Assert.Null(Save(app, "savebtnts_Phones", "txtFilename_Phone", "cancelled.txt", "rbtn_savephones_Tab", "button2"));
             }
             Dialogs.SaveSession();

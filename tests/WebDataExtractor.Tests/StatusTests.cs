@@ -74,6 +74,18 @@ namespace WebDataExtractor.Tests
                 app.Click("aboutToolStripMenuItem");
                 RunningForm.WaitFor(() => shown != null);
                 Assert.Contains("Version " + typeof(MainForm).Assembly.GetName().Version, shown);
+
+                int opened = Desktop.Opened().Length;
+                app.OnDialog = dialog =>
+                {
+                    var help = (LinkLabel)dialog.Controls.Find("lnklbl_Suport", true).Single();
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(help, new object[] { new LinkLabelLinkClickedEventArgs(help.Links[0]) });
+                    dialog.Close();
+                };
+                app.Click("purchaseToolStripMenuItem");
+                RunningForm.WaitFor(() => Desktop.Opened().Length > opened);
+                Assert.EndsWith("FileonWebExtractor.chm", Desktop.Opened().Last());
             }
         }
     }

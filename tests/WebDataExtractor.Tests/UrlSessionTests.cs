@@ -64,5 +64,21 @@ namespace WebDataExtractor.Tests
                 }
             }
         }
+
+        [Fact]
+        public void StartWithASecureUrlAsksThatHost()
+        {
+            using (var web = new LocalWeb())
+            {
+                Dialogs.SaveSession("URLTextBox", "https://www.secure.example");
+                using (var app = new RunningForm())
+                {
+                    app.Click("tsStart");
+                    app.WaitForSessionEnd();
+                    Assert.Equal(new[] { "www.secure.example:443" }, web.Requested);
+                }
+                Dialogs.SaveSession();
+            }
+        }
     }
 }
