@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -36,6 +39,30 @@ namespace WebDataExtractor.Tests
                 if (page is TabPage)
                     ((TabControl)page.Parent).SelectedTab = (TabPage)page;
             ((Button)c).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action with the named program settings (Properties.Settings) set to the given
+        /// values, and puts the old values back after it.
+        /// </summary>
+        public static void WithProgramSettings(Action action, params object[] namesAndValues)
+        {
+            var settings = (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("WebDataExtractor.Properties.Settings").GetProperty("Default").GetValue(null);
+            var old = new Dictionary<string, object>();
+            for (int i = 0; i < namesAndValues.Length; i += 2)
+            {
+                old[(string)namesAndValues[i]] = settings[(string)namesAndValues[i]];
+                settings[(string)namesAndValues[i]] = namesAndValues[i + 1];
+            }
+            try
+            {
+                action();
+            }
+            finally
+            {
+                foreach (var pair in old)
+                    settings[pair.Key] = pair.Value;
+            }
         }
 
         /// <summary>
