@@ -788,7 +788,7 @@ namespace WebDataExtractor
 
 			// checks for URL if it is within identified patterns; the host is left out, so a
 			// site under .au or a host such as www.gifts.com is not taken for a file type
-			string str=MetaUri.AbsoluteUri.ToUpper().Replace(MetaUri.Host.ToUpper(),"");
+			string str=(MetaUri.Scheme+":"+MetaUri.PathAndQuery).ToUpper();
 			string[] removeValue=new string[]{"MAILTO:",".GIF","SWF",".ICO",".CHM",".CFM",".CSS",".JPG",".JPEG",".ZIP","JAVASCRIPT",
 												 ".PDF",".PS",".GZ",".AU",".MPG",".MOV",".EXE",".DOC"};
 			for(int nIndex=0;bValid && nIndex<removeValue.Length;++nIndex)

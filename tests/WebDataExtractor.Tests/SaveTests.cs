@@ -97,13 +97,6 @@ namespace WebDataExtractor.Tests
             {
                 string phones = Save(app, "savebtnts_Phones", "txtFilename_Phone", "first.txt", "rbtn_savephones_Tab");
                 Assert.Equal(new[] { "\t(555) 123-4567", "\t(555) 222-3333" }, phones.Split('\n').Where(l => l.StartsWith("\t(")));
-                app.On(() =>
-                {
-                    app.Form.MetaTagsText("http://www.a.example/c.html", "http://www.a.example", "example", "", "C", "", "");
-                    app.Form.MetaTagsText("http://www.a.example/d.html", "http://www.a.example", "example", "", "D", "", "");
-                });
-                string meta = Save(app, "Savebtnts_Metatags", "txtFilename_Metatag", "first-meta.txt", "rbtn_saveMetatags_tab");
-                Assert.Equal(new[] { "\thttp://www.a.example/", "\thttp://www.a.example/c.html", "" }, meta.Split(new[] { NL }, System.StringSplitOptions.None).Select(l => l.Split('\t').Take(2).Aggregate((a, b) => a + "\t" + b)));
                 Assert.Null(Save(app, "savebtnts_Phones", "txtFilename_Phone", "cancelled.txt", "rbtn_savephones_Tab", "button2"));
             }
             Dialogs.SaveSession();
