@@ -1341,7 +1341,7 @@ namespace WebDataExtractor
 				// none is checked, saveformat_metatags keeps its value from the last save.
 				if(saveMetaTagss.rbtn_saveMetatgs_CSV.Checked==true)
 				{
-					saveformat_metatags = "\t\r\n";
+					saveformat_metatags = ",";
 				}
 				if(saveMetaTagss.rbtn_saveMetatags_Line.Checked==true)
 				{
