@@ -209,6 +209,8 @@ namespace WebDataExtractor
             }
             catch (Exception exception2)
             {
+                // A file that cannot be written is reported, not passed over as saved.
+                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -306,6 +308,7 @@ namespace WebDataExtractor
             }
             catch (Exception exception2)
             {
+                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -396,6 +399,7 @@ namespace WebDataExtractor
             }
             catch (Exception exception2)
             {
+                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -486,6 +490,7 @@ namespace WebDataExtractor
             }
             catch (Exception exception2)
             {
+                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -576,6 +581,7 @@ namespace WebDataExtractor
             }
             catch (Exception exception2)
             {
+                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
