@@ -763,7 +763,8 @@ namespace WebDataExtractor
 		/// Calls Urlgenarator.searchkeywords, then fetches every URL in scGoogle, scYahoo and scMSN
 		/// in that order, handing each page to the matching extractor, which adds the result links
 		/// to m_MetaTags. A single try surrounds all three loops, so the first request that fails
-		/// or times out also skips every later URL, including those of the remaining lists. MetaUri and hops are not read.
+		/// or times out also skips every later URL, including those of the remaining lists.
+		/// MetaUri and hops are not read.
 		/// </summary>
 		public void WebMetadata(Uri MetaUri, int hops)
 		{

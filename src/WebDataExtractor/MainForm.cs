@@ -666,8 +666,8 @@ namespace WebDataExtractor
 					if(gridUrls.SelectedRows.Count>0)
 					{
 						// Each selected row but the new-row placeholder is removed from the grid and
-						// the caption count is then refreshed. The URL stays in Remove_ContainUrls, so it is not shown again
-						// later.
+						// the caption count is then refreshed. The URL stays in Remove_ContainUrls,
+						// so it is not shown again later.
 						foreach(var data in gridUrls.SelectedRows)
 						{
 							DataGridViewRow r = (DataGridViewRow)data;

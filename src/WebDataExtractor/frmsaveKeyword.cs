@@ -33,7 +33,6 @@ namespace WebDataExtractor
 		/// str1 carries the chosen path from the Save click to FormClosing, which copies it into
 		/// Kpath.
 		/// </summary>
-		string str;
 		string str1;
 		public frmsaveKeyword()
 		{
