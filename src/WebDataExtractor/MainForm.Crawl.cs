@@ -1115,12 +1115,11 @@ namespace WebDataExtractor
 			if(LastRequestCount>0)	
 			{			
 				// Runs only when LastRequestCount is positive. It locks gridUrls and passes both
-				// lists to EnableDisableButtons on the UI thread through
-				// EnableDisableButtonsDelegate.
+				// lists to UrlsText on the UI thread through UrlsTextDelegate.
 				Monitor.Enter(gridUrls);
 				try
 				{
-					MainForm.EnableDisableButtonsDelegate udel = new EnableDisableButtonsDelegate(EnableDisableButtons);					
+					MainForm.UrlsTextDelegate udel = new UrlsTextDelegate(UrlsText);					
 					this.Invoke(udel, new Object[]{strHead,non_HRefs});					
 				}
 				catch(Exception)

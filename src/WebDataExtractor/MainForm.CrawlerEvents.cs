@@ -75,19 +75,19 @@ namespace WebDataExtractor
         /// Delegate types that match handler signatures, so that methods can be passed around, for
         /// example to Control.Invoke to run on the UI thread.
         /// </summary>
-        public delegate void EmailTagsDelegate(string Email, string Email1, string Emails, string alias, string keyworddencity);
-        public delegate void EnableDisableButtonsDelegate(ArrayList Running, ArrayList non_Hrefs);
+        public delegate void EmailTagsDelegate(string Email, string Url, string Alias, string Domain, string Status);
+        public delegate void UrlsTextDelegate(ArrayList HRefs, ArrayList non_Hrefs);
         public delegate void GetEmaildelegate(string content, Uri url);
         public delegate void GetFaxTagsDelegate(string content, Uri url);
         public delegate void GetPhonetagDelegate(string content, Uri url);
         public delegate void Google_Delegate(SearchEngineParser parser, int linksNumber);
-        public delegate void InactiveDelegate(string running, string Urls);
+        public delegate void InactiveDelegate(string time, string Urls);
         public delegate void LogUrlDelegate(string strHead, string strBody);
         public delegate void MethodNoParam();
         public delegate void MethodWithParam(object State);
         public delegate void OnNotifyUrlBeingTraversed(string strParentUrl, string strUrlBeingTraversed, int nCurrentDepth, int nDomains, TimeSpan tsElapsed);
         public delegate void OnNotifyWalkCompleted(int nDomains, TimeSpan tsElapsed);
-        public delegate void ParceFaxDelegate(string Fax, string Fax1, string Fax2, string Fax3);
+        public delegate void ParceFaxDelegate(string Number, string Host, string Domain, string Url);
 
         /// <summary>
         /// Receives download progress as long values and shows it on prgBarSession; any exception
@@ -318,7 +318,7 @@ namespace WebDataExtractor
         /// <summary>
         /// Routes the crawler's error event to LogError unchanged.
         /// </summary>
-        void webWagon_LogError(string URL, string e_message)
+        void m_wcSpider_LogError(string URL, string e_message)
         {
             LogError(URL, e_message);
         }

@@ -74,7 +74,7 @@ namespace WebDataExtractor
             this.colSessionUrl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSessionBytes = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSessionPercent = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.tabFaxes = new System.Windows.Forms.TabControl();
+            this.tabResults = new System.Windows.Forms.TabControl();
             this.tpInactiveSites = new System.Windows.Forms.TabPage();
             this.gridInactive = new System.Windows.Forms.DataGridView();
             this.colInactiveTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -128,7 +128,7 @@ namespace WebDataExtractor
             this.toolStrip1.SuspendLayout();
             this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridSesion)).BeginInit();
-            this.tabFaxes.SuspendLayout();
+            this.tabResults.SuspendLayout();
             this.tpInactiveSites.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridInactive)).BeginInit();
             this.tpMetatags.SuspendLayout();
@@ -184,7 +184,7 @@ namespace WebDataExtractor
             //
             this.pauseSessionToolStripMenuItem.Name = "pauseSessionToolStripMenuItem";
             this.pauseSessionToolStripMenuItem.Text = "&Pause Session";
-            this.pauseSessionToolStripMenuItem.Click += new System.EventHandler(this.openSessionToolStripMenuItem_Click);
+            this.pauseSessionToolStripMenuItem.Click += new System.EventHandler(this.pauseSessionToolStripMenuItem_Click);
             //
             // stopSessionToolStripMenuItem
             //
@@ -345,7 +345,7 @@ namespace WebDataExtractor
             this.tsPause.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsPause.Name = "tsPause";
             this.tsPause.Text = "Pause";
-            this.tsPause.Click += new System.EventHandler(this.tsOpen_Click);
+            this.tsPause.Click += new System.EventHandler(this.tsPause_Click);
             //
             // tsStop
             //
@@ -465,18 +465,18 @@ namespace WebDataExtractor
             this.colSessionPercent.HeaderText = "%";
             this.colSessionPercent.Name = "colSessionPercent";
             //
-            // tabFaxes
+            // tabResults
             //
-            this.tabFaxes.Controls.Add(this.tpInactiveSites);
-            this.tabFaxes.Controls.Add(this.tpMetatags);
-            this.tabFaxes.Controls.Add(this.tpEmails);
-            this.tabFaxes.Controls.Add(this.tpPhones);
-            this.tabFaxes.Controls.Add(this.tpFax);
-            this.tabFaxes.Controls.Add(this.tpUrls);
-            this.tabFaxes.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabFaxes.Name = "tabFaxes";
-            this.tabFaxes.SelectedIndex = 0;
-            this.tabFaxes.TabIndex = 3;
+            this.tabResults.Controls.Add(this.tpInactiveSites);
+            this.tabResults.Controls.Add(this.tpMetatags);
+            this.tabResults.Controls.Add(this.tpEmails);
+            this.tabResults.Controls.Add(this.tpPhones);
+            this.tabResults.Controls.Add(this.tpFax);
+            this.tabResults.Controls.Add(this.tpUrls);
+            this.tabResults.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabResults.Name = "tabResults";
+            this.tabResults.SelectedIndex = 0;
+            this.tabResults.TabIndex = 3;
             //
             // tpInactiveSites
             //
@@ -833,7 +833,7 @@ namespace WebDataExtractor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 600);
-            this.Controls.Add(this.tabFaxes);
+            this.Controls.Add(this.tabResults);
             this.Controls.Add(this.panelStatus);
             this.Controls.Add(this.gridSesion);
             this.Controls.Add(this.toolStrip1);
@@ -849,8 +849,8 @@ namespace WebDataExtractor
             this.toolStrip1.PerformLayout();
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridSesion)).EndInit();
-            this.tabFaxes.ResumeLayout(false);
-            this.tabFaxes.PerformLayout();
+            this.tabResults.ResumeLayout(false);
+            this.tabResults.PerformLayout();
             this.tpInactiveSites.ResumeLayout(false);
             this.tpInactiveSites.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridInactive)).EndInit();
@@ -924,7 +924,7 @@ namespace WebDataExtractor
         private System.Windows.Forms.DataGridViewTextBoxColumn colSessionUrl;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSessionBytes;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSessionPercent;
-        private System.Windows.Forms.TabControl tabFaxes;
+        private System.Windows.Forms.TabControl tabResults;
         private System.Windows.Forms.TabPage tpInactiveSites;
         private System.Windows.Forms.DataGridView gridInactive;
         private System.Windows.Forms.DataGridViewTextBoxColumn colInactiveTime;

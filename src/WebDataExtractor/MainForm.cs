@@ -2,7 +2,7 @@
  * Part of the main window that receives extracted results and shows them in five tabbed grids,
  * plus a grid of inactive sites. Each display method adds a row and rewrites a "(n)" count in its
  * tab caption. Menu and toolbar handlers then copy, delete, select, sort or open the rows of
- * whichever grid belongs to the selected tab of tabFaxes, where index 1 is meta tags, 2 e-mails, 3
+ * whichever grid belongs to the selected tab of tabResults, where index 1 is meta tags, 2 e-mails, 3
  * phones, 4 faxes and 5 URLs. Start, pause and stop all share the StopValue flag, which is set
  * just before StartExtract or PauseParsing is called. A timer tick refreshes elapsed time, memory
  * and CPU labels, and the save handlers copy dialog choices into shared fields before calling the
@@ -48,7 +48,7 @@ namespace WebDataExtractor
             m_wcSpider.Queueing += m_wcSpider_Queueing;
             m_wcSpider.PageText += m_wcSpider_PageText;
             m_wcSpider.PageComplete += m_wcSpider_PageComplete;
-            m_wcSpider.LogError += webWagon_LogError;
+            m_wcSpider.LogError += m_wcSpider_LogError;
             m_Index = new Index();
             IndexUrls = m_Index;
             ramCounter = new PerformanceCounter("Memory", "Available MBytes");
@@ -220,11 +220,11 @@ namespace WebDataExtractor
 
 		/*~~~~~~~~~~~~~~~Show inactiveurls in Inactive grid~~~~~~~~~~~~~~~~~~~~*/
 
-        public void InactiveText(string running, string Urls)
+        public void InactiveText(string time, string Urls)
         {
-            // Adds one row holding the running label and the URL, then refreshes the tab caption
+            // Adds one row holding the time and the URL, then refreshes the tab caption
             // count with the same scheme as the other grids.
-            gridInactive.Rows.Add(running, Urls);
+            gridInactive.Rows.Add(time, Urls);
 
             gridInactive.AutoResizeRows(DataGridViewAutoSizeRowsMode.AllCells);
 
@@ -250,19 +250,19 @@ namespace WebDataExtractor
 
 		/*~~~~~~~~~~~~~~~~~~Show Urls in DataGrid~~~~~~~~~~~~~~~~~~~*/
 
-		public void EnableDisableButtons(ArrayList Running, ArrayList non_Hrefs)
+		public void UrlsText(ArrayList HRefs, ArrayList non_Hrefs)
 		{
 
 
-            // Running entries are added before non_Hrefs entries, so links from the first list
+            // HRefs entries are added before non_Hrefs entries, so links from the first list
             // come first in the grid. Each element is cast to String by the foreach, so a
             // non-string element throws InvalidCastException.
-            foreach (String s in Running)
+            foreach (String s in HRefs)
 			{
 
                 // Remove_ContainUrls outlives each call and is only added to here, so a URL shown
                 // in an earlier batch is skipped. The delete handler never removes from it, so a
-                // deleted URL is not shown again. Example: with "a" already recorded, Running [a,
+                // deleted URL is not shown again. Example: with "a" already recorded, HRefs [a,
                 // b] and non_Hrefs [b, c] add only b and c.
                 if (!Remove_ContainUrls.Contains(s))
                 {
@@ -356,22 +356,21 @@ namespace WebDataExtractor
 		}	
 		/*~~~~~~~~~~~~~~~~~~Show Emails in DataGrid~~~~~~~~~~~~~~~~~~~*/
 
-		public void EmailDelegate(string Email, string Email1, string Emails,string Alias1,string keyworddencity)
+		public void EmailDelegate(string Email, string Url, string Alias, string Domain, string Status)
 		{
 			 // The address is split at '@' so that its domain part, splitmatch[1], can be matched.
 			 // An address with no '@' gives a one-element array, and indexing [1] then throws.
-			 string aemail=Email;
-			 String[] splitmatch = aemail.Split('@');
+			 String[] splitmatch = Email.Split('@');
 			if (Properties.Settings.Default.EachEmailMustMatchCh)
 			{
-				if (Email1.IndexOf(splitmatch[1].ToString()) >= 0)
+				if (Url.IndexOf(splitmatch[1]) >= 0)
 				{
-					gridEmail.Rows.Add(Email, Email1, Emails,Alias1,keyworddencity);
+					gridEmail.Rows.Add(Email, Url, Alias, Domain, Status);
 				}
 			}
 			else
 			{
-				gridEmail.Rows.Add(Email, Email1, Emails, Alias1, keyworddencity);
+				gridEmail.Rows.Add(Email, Url, Alias, Domain, Status);
 			}
 
 			// The caption is refreshed even when the filter dropped the row, so the count stays
@@ -397,11 +396,11 @@ namespace WebDataExtractor
 		
 		/*~~~~~~~~~~~~~~~~~~Show Phones in DataGrid~~~~~~~~~~~~~~~~~~~*/
 
-		public void PhoneDelegate(string Phone, string phone1, string phone2, string phone3)
+		public void PhoneDelegate(string Phone, string Host, string Domain, string Url)
 		{
 			// Four columns are added as given. The "go to URL" handler later reads the fourth
 			// selected cell as a link.
-			gridPhones.Rows.Add(Phone, phone1, phone2, phone3);
+			gridPhones.Rows.Add(Phone, Host, Domain, Url);
 
 			int grdPhones =gridPhones.RowCount;
 			grdPhones--;
@@ -419,10 +418,10 @@ namespace WebDataExtractor
 		}
 		/*~~~~~~~~~~~~~~~~~~Show FAx in DataGrid~~~~~~~~~~~~~~~~~~~*/
 
-		public void FaxDelegate(string Fax, string Fax1, string Fax2, string Fax3)
+		public void FaxDelegate(string Fax, string Host, string Domain, string Url)
 		{
 			// Same layout as the phones grid, with the fourth selected cell used as a link.
-			gridFaxes.Rows.Add(Fax,Fax1,Fax2,Fax3);
+			gridFaxes.Rows.Add(Fax, Host, Domain, Url);
 
             int grdFax= gridFaxes.RowCount;
 			grdFax--;
@@ -500,7 +499,7 @@ namespace WebDataExtractor
 			
 		}
 
-		private void tsOpen_Click(object sender, System.EventArgs e)
+		private void tsPause_Click(object sender, System.EventArgs e)
 		{
 			// Clears StopValue and resets requestStart, which is the base of the elapsed time in
 			// timer1_Tick, before PauseParsing runs. The stop handlers make the same call with
@@ -525,7 +524,7 @@ namespace WebDataExtractor
 			{
 				// Each tab index is checked in its own try block, so a failure copying one grid
 				// does not stop the later checks. Only the grid of the selected tab matches.
-				if(tabFaxes.SelectedIndex==5)
+				if(tabResults.SelectedIndex==5)
 				{
 					if(gridUrls.SelectedRows.Count>0)
 					{
@@ -557,7 +556,7 @@ namespace WebDataExtractor
 			}
 			try
 			{
-				if(tabFaxes.SelectedIndex==1)
+				if(tabResults.SelectedIndex==1)
 				{
 					if(gridMetaTag.SelectedRows.Count>0)
 					{
@@ -582,7 +581,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==3)
+				if(tabResults.SelectedIndex==3)
 				{
 					if(gridPhones.SelectedRows.Count>0)
 					{
@@ -607,7 +606,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==4)
+				if(tabResults.SelectedIndex==4)
 				{
 					if(gridFaxes.SelectedRows.Count>0)
 					{
@@ -632,7 +631,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==2)
+				if(tabResults.SelectedIndex==2)
 				{
 					if(gridEmail.SelectedRows.Count>0)
 					{
@@ -661,7 +660,7 @@ namespace WebDataExtractor
 		{
 			try
 			{
-				if(tabFaxes.SelectedIndex==5)
+				if(tabResults.SelectedIndex==5)
 				{
 					if(gridUrls.SelectedRows.Count>0)
 					{
@@ -695,7 +694,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==1)
+				if(tabResults.SelectedIndex==1)
 				{
 					if(gridMetaTag.SelectedRows.Count>0)
 					{
@@ -725,7 +724,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==3)
+				if(tabResults.SelectedIndex==3)
 				{
 					if(gridPhones.SelectedRows.Count>0)
 					{
@@ -755,7 +754,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==4)
+				if(tabResults.SelectedIndex==4)
 				{
 					if(gridFaxes.SelectedRows.Count>0)
 					{
@@ -785,7 +784,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==2)
+				if(tabResults.SelectedIndex==2)
 				{
 					if(gridEmail.SelectedRows.Count>0)
 					{
@@ -818,7 +817,7 @@ namespace WebDataExtractor
 		{
 			try
 			{
-				if(tabFaxes.SelectedIndex==5)
+				if(tabResults.SelectedIndex==5)
 				{
 					// Opening needs exactly one selected row. Any other count, including none,
 					// shows a message instead.
@@ -842,7 +841,7 @@ namespace WebDataExtractor
 			{}		
 			try
 			{
-				if(tabFaxes.SelectedIndex==1)
+				if(tabResults.SelectedIndex==1)
 				{
 					if(gridMetaTag.SelectedRows.Count==1)
 					{
@@ -870,7 +869,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==3)
+				if(tabResults.SelectedIndex==3)
 				{
 					if(gridPhones.SelectedRows.Count==1)
 					{
@@ -894,7 +893,7 @@ namespace WebDataExtractor
 			{}	
 			try
 			{
-				if(tabFaxes.SelectedIndex==4)
+				if(tabResults.SelectedIndex==4)
 				{
 					if(gridFaxes.SelectedRows.Count==1)
 					{
@@ -916,7 +915,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==2)
+				if(tabResults.SelectedIndex==2)
 				{
 					if(gridEmail.SelectedRows.Count==1)
 					{
@@ -957,7 +956,7 @@ namespace WebDataExtractor
 		{
 			try
 			{
-				if(tabFaxes.SelectedIndex==5)
+				if(tabResults.SelectedIndex==5)
 				{
 					// Selecting all rows also enables the "clear" item, which later removes the
 					// selection again.
@@ -969,7 +968,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==1)
+				if(tabResults.SelectedIndex==1)
 				{
 					clearToolStripMenuItem.Enabled=true;
 					gridMetaTag.SelectAll();
@@ -979,7 +978,7 @@ namespace WebDataExtractor
 			{}		
 			try
 			{
-				if(tabFaxes.SelectedIndex==3)
+				if(tabResults.SelectedIndex==3)
 				{
 					clearToolStripMenuItem.Enabled=true;
 					gridPhones.SelectAll();
@@ -989,7 +988,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==4)
+				if(tabResults.SelectedIndex==4)
 				{
 					clearToolStripMenuItem.Enabled=true;
 					gridFaxes.SelectAll();
@@ -999,7 +998,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==2)
+				if(tabResults.SelectedIndex==2)
 				{
 					clearToolStripMenuItem.Enabled=true;
 					gridEmail.SelectAll();
@@ -1016,7 +1015,7 @@ namespace WebDataExtractor
 		{
 			try
 			{
-				if(tabFaxes.SelectedIndex==5)
+				if(tabResults.SelectedIndex==5)
 				{
 					gridUrls.ClearSelection();
 				}
@@ -1025,7 +1024,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==1)
+				if(tabResults.SelectedIndex==1)
 				{
 					gridMetaTag.ClearSelection();
 				}
@@ -1034,7 +1033,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==3)
+				if(tabResults.SelectedIndex==3)
 				{
 					gridPhones.ClearSelection();
 				}
@@ -1043,7 +1042,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==4)
+				if(tabResults.SelectedIndex==4)
 				{
 					gridFaxes.ClearSelection();
 				}
@@ -1052,7 +1051,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==2)
+				if(tabResults.SelectedIndex==2)
 				{
 					gridEmail.ClearSelection();
 				}
@@ -1065,7 +1064,7 @@ namespace WebDataExtractor
 		{
 			try
 			{
-				if(tabFaxes.SelectedIndex==5)
+				if(tabResults.SelectedIndex==5)
 				{
 					// Toggles sorting on one fixed column. If the grid is currently ascending it
 					// switches to descending; if it is unsorted or descending it switches to
@@ -1084,7 +1083,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==1)
+				if(tabResults.SelectedIndex==1)
 				{
 					if(gridMetaTag.SortOrder.ToString()=="Ascending")
 					{ 
@@ -1100,7 +1099,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==3)
+				if(tabResults.SelectedIndex==3)
 				{
 					if(gridPhones.SortOrder.ToString()=="Ascending")
 					{ 
@@ -1116,7 +1115,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==4)
+				if(tabResults.SelectedIndex==4)
 				{
 					if(gridFaxes.SortOrder.ToString()=="Ascending")
 					{ 
@@ -1132,7 +1131,7 @@ namespace WebDataExtractor
 			{}
 			try
 			{
-				if(tabFaxes.SelectedIndex==2)
+				if(tabResults.SelectedIndex==2)
 				{
 					if(gridEmail.SortOrder.ToString()=="Ascending")
 					{ 
@@ -1156,9 +1155,9 @@ namespace WebDataExtractor
 			sess.ShowDialog();
 		}
 
-		private void openSessionToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void pauseSessionToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			// Same as tsOpen_Click except requestStart is not reset, so the elapsed time keeps
+			// Same as tsPause_Click except requestStart is not reset, so the elapsed time keeps
 			// counting from the previous start.
 			StopValue=false;
 			
@@ -1219,7 +1218,7 @@ namespace WebDataExtractor
 		private void stopSessionToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// Sets StopValue to true before the shared PauseParsing call, which is what tells this
-			// stop apart from the open handlers.
+			// stop apart from the pause handlers.
 			StopValue=true;
 			PauseParsing();
 		}

@@ -18,7 +18,7 @@ namespace WebDataExtractor.Tests
         {
             app.On(() =>
             {
-                app.Form.Controls.Find("tabFaxes", true).Cast<TabControl>().Single().SelectedIndex = tab;
+                app.Form.Controls.Find("tabResults", true).Cast<TabControl>().Single().SelectedIndex = tab;
                 Grid(app, grid).ClearSelection();
                 foreach (int row in rows)
                     Grid(app, grid).Rows[row].Selected = true;
@@ -70,7 +70,7 @@ namespace WebDataExtractor.Tests
         {
             using (var app = SaveTests.FilledForm(0))
             {
-                app.On(() => app.Form.EnableDisableButtons(new ArrayList { "mailto:sales@a.example" }, new ArrayList()));
+                app.On(() => app.Form.UrlsText(new ArrayList { "mailto:sales@a.example" }, new ArrayList()));
                 int opened = Desktop.Opened().Length;
                 Select(app, 5, "gridUrls", 2);
                 app.ClickAndWait("gotoURLToolStripMenuItem");

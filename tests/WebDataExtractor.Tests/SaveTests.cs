@@ -24,7 +24,7 @@ namespace WebDataExtractor.Tests
                 app.Form.PhoneDelegate("(555) 222-3333", "www.a.example", "example", "http://www.a.example/c.html");
                 app.Form.PhoneDelegate("(555) 444-5555", "www.a.example", "example", "http://www.a.example/d.html");
                 app.Form.FaxDelegate("(555) 765-4321", "www.a.example", "example", "http://www.a.example/");
-                app.Form.EnableDisableButtons(new ArrayList { "http://www.a.example/c.html" }, new ArrayList { "http://www.b.example/" });
+                app.Form.UrlsText(new ArrayList { "http://www.a.example/c.html" }, new ArrayList { "http://www.b.example/" });
             });
             return app;
         }

@@ -12,7 +12,7 @@ namespace WebDataExtractor.Tests
             using (var form = new MainForm())
             {
                 form.Show();
-                var tabs = (TabControl)form.Controls.Find("tabFaxes", true).Single();
+                var tabs = (TabControl)form.Controls.Find("tabResults", true).Single();
                 Assert.Equal(new[] { "Inactive", "MetaTags", "Emails", "Phones", "Faxes", "Urls" },
                     tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
                 var menu = form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>());

@@ -57,7 +57,7 @@ namespace WebDataExtractor.Tests
                         Assert.Contains("http://www.shop.example/contact.html", Column(urls, 0));
                         var inactive = app.Form.Controls.Find("gridInactive", true).Cast<DataGridView>().Single();
                         Assert.Equal(new[] { "http://www.shop.example/missing.html" }, Column(inactive, 1));
-                        var tabs = app.Form.Controls.Find("tabFaxes", true).Cast<TabControl>().Single();
+                        var tabs = app.Form.Controls.Find("tabResults", true).Cast<TabControl>().Single();
                         Assert.Equal(new[] { "Inactive(1)", "MetaTags(2)", "Emails(4)", "Phones(2)", "Faxes(2)" },
                             tabs.TabPages.Cast<TabPage>().Take(5).Select(p => p.Text));
                     });
