@@ -339,7 +339,7 @@ namespace DomainWalkerDemo
                 {
                     if (tag.Name.ToLower().IndexOf("body") != -1)
                     {
-                        Body = tag.Content.Trim().ToString();
+                        Body = tag.Content.Trim();
                     }
                 }
                 IndexUrls.IndexWords(Body, uriBase); // now index the content of the url

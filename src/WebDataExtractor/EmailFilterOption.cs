@@ -267,7 +267,7 @@ namespace WebDataExtractor
                 // rebuilt. For example, "  info " becomes "info\r\n" followed by the fixed list.
                 // Pressing again trims the whole previous content, including the list, and appends
                 // the list a second time.
-                string rew = txtRemoveAddressWords.Text.Trim().ToString();
+                string rew = txtRemoveAddressWords.Text.Trim();
                 txtRemoveAddressWords.Text = "";
                 string[] spamwords ={"abuse.net",
                 "illegel.com",

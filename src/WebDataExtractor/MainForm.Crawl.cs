@@ -95,9 +95,9 @@ namespace WebDataExtractor
 						if(AskBeforeSaveresult==DialogResult.Yes)
 						{			
 							//	Saves all the Extracted data to text file	
-							FolderBrowserDialog m_openfile1 = new FolderBrowserDialog ();
+							FolderBrowserDialog folderDialog = new FolderBrowserDialog ();
 										
-							if(m_openfile1.ShowDialog() == DialogResult.OK)
+							if(folderDialog.ShowDialog() == DialogResult.OK)
 							{							
 								// Every row of each grid is saved here, not a selection.
 								allRows=true;
@@ -111,23 +111,23 @@ namespace WebDataExtractor
 									// boundary can differ.
 									filedtime=DateTime.Now.ToLongTimeString();								
 									filedtime =filedtime.Replace(':','_'); 
-									filedtime=filedtime.Replace("PM","").Trim().ToString();
-									filedtime=filedtime.Replace("AM","").Trim().ToString();
+									filedtime=filedtime.Replace("PM","").Trim();
+									filedtime=filedtime.Replace("AM","").Trim();
 							
 									// The path field is set just before the matching save method
 									// is called. Each grid below repeats this pair in the same
 									// order.
-									saveMetatagPath= m_openfile1.SelectedPath +@"\MetaTags_"+filedtime+ "" + ".txt";					
+									saveMetatagPath= folderDialog.SelectedPath +@"\MetaTags_"+filedtime+ "" + ".txt";					
 									saveMetatags();
 								}
 								if(gridEmail.Rows.Count>1)
 								{						
 									filedtime=DateTime.Now.ToLongTimeString();								
 									filedtime =filedtime.Replace(':','_'); 
-									filedtime=filedtime.Replace("PM","").Trim().ToString();
-									filedtime=filedtime.Replace("AM","").Trim().ToString();
+									filedtime=filedtime.Replace("PM","").Trim();
+									filedtime=filedtime.Replace("AM","").Trim();
 
-									saveEmailPath = m_openfile1.SelectedPath + @"\Emails_"+filedtime+"" + ".txt";	
+									saveEmailPath = folderDialog.SelectedPath + @"\Emails_"+filedtime+"" + ".txt";	
 									saveEmails();
 								}	
 
@@ -135,10 +135,10 @@ namespace WebDataExtractor
 								{				
 									filedtime=DateTime.Now.ToLongTimeString();								
 									filedtime =filedtime.Replace(':','_'); 
-									filedtime=filedtime.Replace("PM","").Trim().ToString();
-									filedtime=filedtime.Replace("AM","").Trim().ToString();
+									filedtime=filedtime.Replace("PM","").Trim();
+									filedtime=filedtime.Replace("AM","").Trim();
 
-									savePhonePath = m_openfile1.SelectedPath + @"\Phones_"+filedtime+ "" + ".txt";	
+									savePhonePath = folderDialog.SelectedPath + @"\Phones_"+filedtime+ "" + ".txt";	
 									savePhones();
 								}
 
@@ -146,10 +146,10 @@ namespace WebDataExtractor
 								{						
 									filedtime=DateTime.Now.ToLongTimeString();								
 									filedtime =filedtime.Replace(':','_'); 
-									filedtime=filedtime.Replace("PM","").Trim().ToString();
-									filedtime=filedtime.Replace("AM","").Trim().ToString();
+									filedtime=filedtime.Replace("PM","").Trim();
+									filedtime=filedtime.Replace("AM","").Trim();
 
-									saveUrlsPath= m_openfile1.SelectedPath +@"\Urls_"+filedtime+ "" + ".txt";		
+									saveUrlsPath= folderDialog.SelectedPath +@"\Urls_"+filedtime+ "" + ".txt";		
 									saveurls();
 								}
 						
@@ -157,10 +157,10 @@ namespace WebDataExtractor
 								{						
 									filedtime=DateTime.Now.ToLongTimeString();								
 									filedtime =filedtime.Replace(':','_'); 
-									filedtime=filedtime.Replace("PM","").Trim().ToString();
-									filedtime=filedtime.Replace("AM","").Trim().ToString();
+									filedtime=filedtime.Replace("PM","").Trim();
+									filedtime=filedtime.Replace("AM","").Trim();
 
-									saveFaxPath= m_openfile1.SelectedPath +@"\Faxes_"+filedtime+ "" + ".txt";		
+									saveFaxPath= folderDialog.SelectedPath +@"\Faxes_"+filedtime+ "" + ".txt";		
 									saveFaxes();
 								}
 								allRows=false;
@@ -458,8 +458,7 @@ namespace WebDataExtractor
 			FileExtentions=FileExtentions.Replace("*","");
 			FileExtentions=FileExtentions.ToLower();
 			
-			string ExcludeSitesMethod=FileExtentions;
-			ExcludeHosts = ExcludeSitesMethod.Split(';');;
+			ExcludeHosts = FileExtentions.Split(';');
 													
 			foreach(string HostExt in ExcludeHosts)
 			{
@@ -620,7 +619,7 @@ namespace WebDataExtractor
 						{
 							// A suspended thread is resumed rather than replaced, and its row's
 							// status cell is set to "Resume".
-							DataGridViewRow dataRow = (DataGridViewRow)gridSesion.Rows[iThread];
+							DataGridViewRow dataRow = gridSesion.Rows[iThread];
 							dataRow.Cells[2].Value="Resume";
 							threadsRun[iThread].Resume();						
 						}   
@@ -694,9 +693,9 @@ namespace WebDataExtractor
 									{
 										try
 										{
-											DataGridViewRow selectedRow=(DataGridViewRow)gridSesion.Rows[nRow];
-											DataGridViewRow selcetedindex1=(DataGridViewRow)gridSesion.Rows[int.Parse(Thread.CurrentThread.Name)];
-											EraseItem(selcetedindex1);
+											DataGridViewRow selectedRow=gridSesion.Rows[nRow];
+											DataGridViewRow threadRow=gridSesion.Rows[int.Parse(Thread.CurrentThread.Name)];
+											EraseItem(threadRow);
 											EraseItem(selectedRow);
 										}
 										catch(Exception)
@@ -831,7 +830,7 @@ namespace WebDataExtractor
 				string strURl=Url.Trim().ToLower();
 				
 				string FilterCond = LiteLib.Settings.GetValue("txtbox_UrlMustKeyword","");
-				FilterCond=FilterCond.Replace("\r\n","\n").Trim().ToString();
+				FilterCond=FilterCond.Replace("\r\n","\n").Trim();
 				string[] Data_MustSites=FilterCond.Split('\n');	
 
 				if(FilterCond!="")
@@ -875,7 +874,7 @@ namespace WebDataExtractor
 			{
 				string strURl=Url.Trim().ToLower();
 				string FilterCond = LiteLib.Settings.GetValue("txtbox_DonotExtractSites","");
-				FilterCond=FilterCond.Replace("\r\n","\n").Trim().ToString();
+				FilterCond=FilterCond.Replace("\r\n","\n").Trim();
 				string[] Data_MustSites=FilterCond.Split('\n');	
 
 				if(FilterCond !="")
@@ -916,7 +915,7 @@ namespace WebDataExtractor
 			{			
 				string strURl=Url.Trim().ToLower();
 				string snotIcludeSites = LiteLib.Settings.GetValue("txtbox_UrlMustNotKeyword","");
-				snotIcludeSites=snotIcludeSites.Replace("\r\n","\n").Trim().ToString();
+				snotIcludeSites=snotIcludeSites.Replace("\r\n","\n").Trim();
 				string[] Data_NOTMUSTSITES=snotIcludeSites.Split('\n');					
 			
 				for(int nIndex=0;bValid && nIndex<Data_NOTMUSTSITES.Length;++nIndex)
@@ -955,7 +954,7 @@ namespace WebDataExtractor
 					// A '\r' is inserted before every dot and the leading one is trimmed away, so
 					// ".ad.ae" becomes "\r.ad\r.ae", then ".ad\r.ae", and splits into ".ad" and
 					// ".ae".
-					strDomain=strDomain.Replace(".","\r."); strDomain=strDomain.Trim().ToString();
+					strDomain=strDomain.Replace(".","\r."); strDomain=strDomain.Trim();
 					string[] ValidDomains=strDomain.Split('\r');
 												
 					for(int nIndex=0;bValid && nIndex<ValidDomains.Length;++nIndex)
@@ -997,7 +996,7 @@ namespace WebDataExtractor
 				bool FilterTypesAND = LiteLib.Settings.GetValue("rdbtn_AND",false);
 
 				string filterdata=LiteLib.Settings.GetValue("txtxbox_textConatainFilterdata","");
-				filterdata=filterdata.Replace("\r\n","\n").Trim().ToString();
+				filterdata=filterdata.Replace("\r\n","\n").Trim();
 				string[] filterconvalues=filterdata.Split('\n');							
 				
 				if(FilterTypesOR==true)

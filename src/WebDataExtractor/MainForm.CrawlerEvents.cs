@@ -403,7 +403,7 @@ namespace WebDataExtractor
 
             // The urls and Domain arguments are not used as given: the parsed URL comes from the
             // parseUrl field, and Domain is replaced below.
-            Metatag = Metatag.Trim().ToString();
+            Metatag = Metatag.Trim();
             String parsedUrl;
             parsedUrl = parseUrl;
             // No catch here, so a relative or malformed URL throws UriFormatException to the
@@ -434,7 +434,7 @@ namespace WebDataExtractor
             try
             {
                 MetaTagsDelegate logMeta = new MetaTagsDelegate(MetaTagsText);
-                string URL = Url.Trim().ToString();
+                string URL = Url.Trim();
                 string parsedUrl = parseUrl;
                 if (Content.Length == -1)
                     return;
@@ -1023,7 +1023,7 @@ namespace WebDataExtractor
                                     if (metatag.Name.ToLower().IndexOf("body") != -1)
                                     {
 
-                                        this.Body = metatag.Content.Trim().ToString();
+                                        this.Body = metatag.Content.Trim();
                                     }
 
                                 }

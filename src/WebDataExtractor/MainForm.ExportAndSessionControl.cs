@@ -127,10 +127,10 @@ namespace WebDataExtractor
                 {
                     // FileShare.None holds the file exclusively while rows are written; the writer
                     // is closed at the end of the method.
-                    FileStream stream1 = new FileStream(saveUrlsPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
-                    StreamWriter writer1 = new StreamWriter(stream1);
+                    FileStream stream = new FileStream(saveUrlsPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    StreamWriter writer = new StreamWriter(stream);
                     // Writing always starts at offset zero of the file.
-                    writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
+                    writer.BaseStream.Seek(0L, SeekOrigin.Begin);
                     if (this.allRows)
                     {
                         try
@@ -152,19 +152,19 @@ namespace WebDataExtractor
                                     {
                                         // A cell whose Value is null is written as NULL below.
                                         String data = Convert.ToString(gridUrls.Rows[i].Cells[j].Value);
-                                        data = data.Trim().ToString();
+                                        data = data.Trim();
                                         // Cells that are empty or whitespace after trimming are
                                         // written as the literal NULL so that each cell still
                                         // produces one line.
                                         if (String.Compare(data, "", false) == 0)
                                         {
-                                            writer1.Write(format + "NULL");
-                                            writer1.WriteLine();
+                                            writer.Write(format + "NULL");
+                                            writer.WriteLine();
                                         }
                                         else
                                         {
-                                            writer1.Write(format + data);
-                                            writer1.WriteLine();
+                                            writer.Write(format + data);
+                                            writer.WriteLine();
                                         }
                                         j++;
                                     }
@@ -186,31 +186,31 @@ namespace WebDataExtractor
                                 {
                                     String data = row.Cells[i].Value.ToString();
                                     String format = saveformat_urls;
-                                    data = data.Trim().ToString();
+                                    data = data.Trim();
                                     if (String.Compare(data, "", false) == 0)
                                     {
-                                        writer1.Write(format + "NULL");
-                                        writer1.WriteLine();
+                                        writer.Write(format + "NULL");
+                                        writer.WriteLine();
                                     }
                                     else
                                     {
-                                        writer1.Write(format + data);
-                                        writer1.WriteLine();
+                                        writer.Write(format + data);
+                                        writer.WriteLine();
                                     }
 
                                     ++i;
                                 }
                             }
-                            catch (Exception exception1) { }
+                            catch (Exception) { }
                         }
                     }
-                    writer1.Close();
+                    writer.Close();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
                 // A file that cannot be written is reported, not passed over as saved.
-                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -225,9 +225,9 @@ namespace WebDataExtractor
             {
                 if (this.saveMetatagPath != "")
                 {
-                    FileStream stream1 = new FileStream(saveMetatagPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
-                    StreamWriter writer1 = new StreamWriter(stream1);
-                    writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
+                    FileStream stream = new FileStream(saveMetatagPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    StreamWriter writer = new StreamWriter(stream);
+                    writer.BaseStream.Seek(0L, SeekOrigin.Begin);
                                         
                     StringBuilder meta = new StringBuilder();
                     if (this.allRows)
@@ -250,22 +250,22 @@ namespace WebDataExtractor
                                     while (j < this.gridMetaTag.Rows[i].Cells.Count)
                                     {
                                         String data = Convert.ToString(gridMetaTag.Rows[i].Cells[j].Value);
-                                        data = data.Trim().ToString();
+                                        data = data.Trim();
                                         if (String.Compare(data, "", false) == 0)
                                         {
                                             // A blank cell still prints the separator followed by
                                             // NULL, so the columns stay aligned across rows.
-                                            writer1.Write(format + "NULL");
+                                            writer.Write(format + "NULL");
                                             format = this.saveformat_metatags;
                                         }
                                         else
                                         {
-                                            writer1.Write(format + data);
+                                            writer.Write(format + data);
                                             format = this.saveformat_metatags;
                                         }
                                         ++j;
                                     }
-                                    writer1.WriteLine();
+                                    writer.WriteLine();
                                 }
                                 ++i;
                             }
@@ -283,32 +283,32 @@ namespace WebDataExtractor
                                 {
                                     String data = Convert.ToString(row.Cells[i].Value);
                                     String format = this.saveformat_metatags;
-                                    data = data.Trim().ToString();
+                                    data = data.Trim();
                                     if (String.Compare(data, "", false) == 0)
                                     {
-                                        writer1.Write(format + "NULL");
+                                        writer.Write(format + "NULL");
                                     }
                                     else
                                     {
-                                        writer1.Write(format + data);
+                                        writer.Write(format + data);
                                     }
                                 }
-                                catch (Exception exception1) { }
+                                catch (Exception) { }
                                 ++i;
                             }
                             // Each selected row ends its own line, as in the all-rows export.
                             if (!row.IsNewRow)
-                                writer1.WriteLine();
+                                writer.WriteLine();
                         }
                     }
                     // Closing the writer flushes its buffer and releases the exclusive lock on the
                     // file.
-                    writer1.Close();
+                    writer.Close();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -323,9 +323,9 @@ namespace WebDataExtractor
             {
                 if (this.savePhonePath != "")
                 {
-                    FileStream stream1 = new FileStream(savePhonePath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
-                    StreamWriter writer1 = new StreamWriter(stream1);
-                    writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
+                    FileStream stream = new FileStream(savePhonePath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    StreamWriter writer = new StreamWriter(stream);
+                    writer.BaseStream.Seek(0L, SeekOrigin.Begin);
                     if (this.allRows)
                     {
                         try
@@ -341,19 +341,19 @@ namespace WebDataExtractor
                                     {
                                         // A null cell value is written as NULL below.
                                         String data = Convert.ToString(gridPhones.Rows[i].Cells[j].Value);
-                                        data = data.Trim().ToString();
+                                        data = data.Trim();
                                         if (String.Compare(data, "", false) == 0)
                                         {
-                                            writer1.Write(format + "NULL");
-                                            writer1.WriteLine();
+                                            writer.Write(format + "NULL");
+                                            writer.WriteLine();
                                         }
                                         else
                                         {
                                             // Example with the CSV choice "\t\r\n": a cell "555
                                             // 0100" becomes a line holding only a tab, then a line
                                             // with the number.
-                                            writer1.Write(format + data);
-                                            writer1.WriteLine();
+                                            writer.Write(format + data);
+                                            writer.WriteLine();
                                         }
                                         ++j;
                                     }
@@ -374,32 +374,32 @@ namespace WebDataExtractor
                                 {
                                     String data = row.Cells[i].Value.ToString();
                                     String format = this.saveformat_phones;
-                                    data = data.Trim().ToString();
+                                    data = data.Trim();
                                     if (String.Compare(data, "", false) == 0)
                                     {
-                                        writer1.Write(format + "NULL");
-                                        writer1.WriteLine();
+                                        writer.Write(format + "NULL");
+                                        writer.WriteLine();
                                     }
                                     else
                                     {
-                                        writer1.Write(format + data);
-                                        writer1.WriteLine();
+                                        writer.Write(format + data);
+                                        writer.WriteLine();
                                     }
                                     ++i;
                                 }
 
                             }
-                            catch (Exception exception1) { }
+                            catch (Exception) { }
 
 
                         }
                     }
-                    writer1.Close();
+                    writer.Close();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -413,9 +413,9 @@ namespace WebDataExtractor
             {
                 if (this.saveEmailPath != "")
                 {
-                    FileStream stream1 = new FileStream(saveEmailPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
-                    StreamWriter writer1 = new StreamWriter(stream1);
-                    writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
+                    FileStream stream = new FileStream(saveEmailPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    StreamWriter writer = new StreamWriter(stream);
+                    writer.BaseStream.Seek(0L, SeekOrigin.Begin);
                     if (this.allRows)
                     {
                         try
@@ -433,18 +433,18 @@ namespace WebDataExtractor
                                         {
                                             String data = Convert.ToString(gridEmail.Rows[i].Cells[j].Value);
                                             
-                            data = data.Trim().ToString();
+                            data = data.Trim();
                                             // Whitespace-only cells trim to empty and are written
                                             // as NULL.
                                             if (String.Compare(data, "", false) == 0)
                                             {
-                                                writer1.Write(format + "NULL");
-                                                writer1.WriteLine();
+                                                writer.Write(format + "NULL");
+                                                writer.WriteLine();
                                             }
                                             else
                                             {
-                                                writer1.Write(format + data);
-                                                writer1.WriteLine();
+                                                writer.Write(format + data);
+                                                writer.WriteLine();
                                             }
                                             j++;
                                         }
@@ -466,31 +466,31 @@ namespace WebDataExtractor
                                 {
                                     String data = row.Cells[i].Value.ToString();
                                     String format = this.saveformat_emails;
-                                    data = data.Trim().ToString();
+                                    data = data.Trim();
                                     if (String.Compare(data, "", false) == 0)
                                     {
-                                        writer1.Write(format + "NULL");
-                                        writer1.WriteLine();
+                                        writer.Write(format + "NULL");
+                                        writer.WriteLine();
                                     }
                                     else
                                     {
-                                        writer1.Write(format + data);
-                                        writer1.WriteLine();
+                                        writer.Write(format + data);
+                                        writer.WriteLine();
                                     }
                                     ++i;
                                 }
                            }
-                            catch (Exception exception1) { }
+                            catch (Exception) { }
                             
                             
                         }
                     }
-                    writer1.Close();
+                    writer.Close();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -504,9 +504,9 @@ namespace WebDataExtractor
             {
                 if (this.saveFaxPath != "")
                 {
-                    FileStream stream1 = new FileStream(saveFaxPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
-                    StreamWriter writer1 = new StreamWriter(stream1);
-                    writer1.BaseStream.Seek(0L, SeekOrigin.Begin);
+                    FileStream stream = new FileStream(saveFaxPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    StreamWriter writer = new StreamWriter(stream);
+                    writer.BaseStream.Seek(0L, SeekOrigin.Begin);
                     if (this.allRows)
                     {
                         try
@@ -524,16 +524,16 @@ namespace WebDataExtractor
                                     {
                                         // A null cell value is written as NULL below.
                                         String data = Convert.ToString(gridFaxes.Rows[i].Cells[j].Value);
-                                        data = data.Trim().ToString();
+                                        data = data.Trim();
                                         if (String.Compare(data, "", false) == 0)
                                         {
-                                            writer1.Write(format + "NULL");
-                                            writer1.WriteLine();
+                                            writer.Write(format + "NULL");
+                                            writer.WriteLine();
                                         }
                                         else
                                         {
-                                            writer1.Write(format + data);
-                                            writer1.WriteLine();
+                                            writer.Write(format + data);
+                                            writer.WriteLine();
                                         }
                                         j++;
                                     }
@@ -556,32 +556,32 @@ namespace WebDataExtractor
                                 {
                                     String format = this.saveformat_fax;
                                     String data = row.Cells[i].Value.ToString();
-                                    data = data.Trim().ToString();
+                                    data = data.Trim();
 
                                     if (String.Compare(data, "", false) == 0)
                                     {
-                                        writer1.Write(format + "NULL");
-                                        writer1.WriteLine();
+                                        writer.Write(format + "NULL");
+                                        writer.WriteLine();
                                     }
                                     else
                                     {
-                                        writer1.Write(format + data);
-                                        writer1.WriteLine();
+                                        writer.Write(format + data);
+                                        writer.WriteLine();
                                     }
 
                                     ++i;
                                 }
                             }
-                            catch (Exception exception1) { }
+                            catch (Exception) { }
 
                         }
                     }
-                    writer1.Close();
+                    writer.Close();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception2.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "WebDataExtractor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -600,7 +600,7 @@ namespace WebDataExtractor
         /// </summary>
         private string InternetGetConnectedStateString()
         {
-            string str2 = "";
+            string connection = "";
             try
             {
                 int lpdwFlags = 0;
@@ -614,23 +614,23 @@ namespace WebDataExtractor
                 // Example: flags 0x12 (LAN plus RAS installed) give "LAN connection".
                 if ((lpdwFlags & 1) == 1)
                 {
-                    str2 = "Modem connection";
+                    connection = "Modem connection";
                 }
                 else if ((lpdwFlags & 2) == 2)
                 {
-                    str2 = "LAN connection";
+                    connection = "LAN connection";
                 }
                 else if ((lpdwFlags & 4) == 4)
                 {
-                    str2 = "Proxy connection";
+                    connection = "Proxy connection";
                 }
                 else if ((lpdwFlags & 8) == 8)
                 {
-                    str2 = "Modem is busy with a non-Internet connection";
+                    connection = "Modem is busy with a non-Internet connection";
                 }
                 else if ((lpdwFlags & 0x10) == 0x10)
                 {
-                    str2 = "Remote Access Server is installed";
+                    connection = "Remote Access Server is installed";
                 }
                 else
                 {
@@ -646,17 +646,17 @@ namespace WebDataExtractor
                     }
                 }
                 // Only the first entry of the resolved address list is shown.
-                IPHostEntry entry1 = Dns.Resolve(Dns.GetHostName());
-                // When no label was chosen, str2 is still empty, so the result begins with
+                IPHostEntry entry = Dns.Resolve(Dns.GetHostName());
+                // When no label was chosen, connection is still empty, so the result begins with
                 // ",\r\nIP: ".
-                str2 = str2 + ",\r\nIP: " + entry1.AddressList[0].ToString();
+                connection = connection + ",\r\nIP: " + entry.AddressList[0].ToString();
             }
-            catch (Exception exception1)
+            catch (Exception)
             {
             }
             // If any step throws, the method returns whatever had been built up to then, which may
             // be just the label or an empty string.
-            return str2;
+            return connection;
         }
 
         /// <summary>
@@ -665,9 +665,7 @@ namespace WebDataExtractor
         /// </summary>
         private void sessionText(string Id, string Depth, string Action, string URL, string Bytes, string Persantage)
         {
-            DataGridViewRowCollection rows = this.gridSesion.Rows;
-            object[] values = new object[] { Id, Depth, Action, URL, Bytes, Persantage };
-            rows.Add(values);
+            this.gridSesion.Rows.Add(Id, Depth, Action, URL, Bytes, Persantage);
         }
 
 
@@ -784,10 +782,8 @@ namespace WebDataExtractor
             set
             {
                 this.strDownloadfolder = value;
-                MainForm form1 = this;
-                // form1 is this same form; the trim runs on the value just stored, so "C:\Data\\"
-                // becomes "C:\Data".
-                form1.strDownloadfolder = form1.strDownloadfolder.TrimEnd(new char[] { '\\' });
+                // The trim runs on the value just stored, so "C:\Data\\" becomes "C:\Data".
+                this.strDownloadfolder = this.strDownloadfolder.TrimEnd(new char[] { '\\' });
             }
         }
 
@@ -894,14 +890,14 @@ namespace WebDataExtractor
         /// </summary>
         private string Commas(int nNum)
         {
-            string text3 = nNum.ToString();
-            int num2 = text3.Length;
-            while (num2 > 3)
+            string text = nNum.ToString();
+            int index = text.Length;
+            while (index > 3)
             {
-                text3 = text3.Insert(num2 - 3, ",");
-                num2 -= 3;
+                text = text.Insert(index - 3, ",");
+                index -= 3;
             }
-            return text3;
+            return text;
         }
 
         /// <summary>
@@ -916,10 +912,10 @@ namespace WebDataExtractor
             set
             {
                 this.nErrorCount = value;
-                string text2 = this.tpUrls.Text;
+                string caption = this.tpUrls.Text;
                 // Because the text being replaced is the whole current caption, the caption
                 // becomes exactly "Inactive(n)", for example "Inactive(1,024)".
-                this.tpUrls.Text = this.tpUrls.Text.Replace(text2, "Inactive(" + this.Commas(this.nErrorCount) + ")");
+                this.tpUrls.Text = this.tpUrls.Text.Replace(caption, "Inactive(" + this.Commas(this.nErrorCount) + ")");
             }
         }
 
@@ -1043,12 +1039,12 @@ namespace WebDataExtractor
             this.Keywordbase = LiteLib.Settings.GetValue("KeywordTextBox", "");
             // The two settings act as a mode switch written by PauseParsing and ResumeParsing;
             // because of the else-if below, Google1 wins when both are true.
-            bool first = WebDataExtractor.Properties.Settings.Default.Google1;
-                bool second = WebDataExtractor.Properties.Settings.Default.Google100;
+            bool urlMode = WebDataExtractor.Properties.Settings.Default.Google1;
+                bool keywordMode = WebDataExtractor.Properties.Settings.Default.Google100;
               // Settings are loaded before the thread checks, so save_First and the depth and
               // timeout values are current when a thread starts or resumes.
               SessionSettings(); 
-            if (first == true)
+            if (urlMode == true)
             {
                 try
                 {
@@ -1074,7 +1070,7 @@ namespace WebDataExtractor
                         if (threadParse.ThreadState == ThreadState.Suspended && StopValue == false) { this.ResumeParsing(); }
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception)
                 {
                 }
                 try 
@@ -1086,7 +1082,7 @@ namespace WebDataExtractor
                         return;
                     }
                }
-                catch (Exception exception2) { }
+                catch (Exception) { }
 
                 if ((((parseUrl != null) && (parseUrl != "")) && ((parseUrl.Length >= 7))))
                 {
@@ -1094,7 +1090,7 @@ namespace WebDataExtractor
                     this.EnableDisableButtons(false);
                 }
             }
-            else if (second == true)
+            else if (keywordMode == true)
             {
                 // Keyword mode: a suspended KeywordThread is stopped when StopValue is set and
                 // resumed otherwise.
@@ -1107,7 +1103,7 @@ namespace WebDataExtractor
                     }
                     if ((KeywordThread.ThreadState == ThreadState.Suspended) && StopValue == false) { this.ResumeParsing(); }
                 }
-                catch (Exception exception3)
+                catch (Exception)
                 {
                 }
                 
@@ -1124,7 +1120,7 @@ namespace WebDataExtractor
                         return;
                     }
                }
-                catch (Exception exception4) { }
+                catch (Exception) { }
                 // The keyword thread is started only when a keyword was read from settings.
                 if (Keywordbase != "")
                 {
@@ -1193,7 +1189,7 @@ namespace WebDataExtractor
                 }
 
             }
-            catch (Exception exception2)
+            catch (Exception)
             {
             }
           
@@ -1226,7 +1222,7 @@ namespace WebDataExtractor
                     WebDataExtractor.Properties.Settings.Default.Google1 = false;
                 }
            }
-            catch (Exception exception3)
+            catch (Exception)
             {
             }
             try 
@@ -1245,7 +1241,7 @@ namespace WebDataExtractor
                
                 
             }
-            catch (Exception exception4)
+            catch (Exception)
             {
             }
         }
@@ -1314,7 +1310,7 @@ namespace WebDataExtractor
                     WebDataExtractor.Properties.Settings.Default.Google1 = false;
                 }
             }
-            catch (Exception exception1)
+            catch (Exception)
             {
             }           
         }
@@ -1334,7 +1330,7 @@ namespace WebDataExtractor
                 }
 
             }
-            catch (Exception exception1)
+            catch (Exception)
             {
             }
             // A thread that is still alive, resumed above, is left alone; for no thread or an
@@ -1381,7 +1377,7 @@ namespace WebDataExtractor
                         ResumeParsing();
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception)
                 {
                 }
                 // A new RunParser thread is created when none exists or the current one has ended,
@@ -1403,7 +1399,7 @@ namespace WebDataExtractor
 
 
             }
-            catch (Exception exception2)
+            catch (Exception)
             {
             }
         }

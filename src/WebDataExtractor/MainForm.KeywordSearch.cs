@@ -415,28 +415,28 @@ namespace WebDataExtractor
 					int no_results = allMatchResults.Length;
 					if (no_results < 2)
 						continue;
-					refine = allMatchResults[no_results - 1].ToString();
+					refine = allMatchResults[no_results - 1];
 
 					if (refine.StartsWith("/") && !refine.StartsWith("//"))
 					{
-						if (allMatchResults[no_results - 2].ToString() == "http")
+						if (allMatchResults[no_results - 2] == "http")
 						{
-							refine = "http:/" + allMatchResults[no_results - 1].ToString();
+							refine = "http:/" + allMatchResults[no_results - 1];
 						}
 						else
 						{
-							refine = "https:/" + allMatchResults[no_results - 1].ToString();
+							refine = "https:/" + allMatchResults[no_results - 1];
 						}
 					}
 					else
 					{
-						if (allMatchResults[no_results - 2].ToString() == "http")
+						if (allMatchResults[no_results - 2] == "http")
 						{
-							refine = "http:" + allMatchResults[no_results - 1].ToString();
+							refine = "http:" + allMatchResults[no_results - 1];
 						}
 						else
 						{
-							refine = "https:" + allMatchResults[no_results - 1].ToString();
+							refine = "https:" + allMatchResults[no_results - 1];
 						}
 					}
 

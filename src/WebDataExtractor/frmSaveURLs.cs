@@ -357,8 +357,8 @@ namespace WebDataExtractor
                 SaveFileDialog s = new SaveFileDialog();
                 string str_Time = DateTime.Now.ToLongTimeString();
                 str_Time = str_Time.Replace(':', '_');
-                str_Time = str_Time.Replace("PM", "").Trim().ToString();
-                str_Time = str_Time.Replace("AM", "").Trim().ToString();
+                str_Time = str_Time.Replace("PM", "").Trim();
+                str_Time = str_Time.Replace("AM", "").Trim();
                 // Seeds the dialog with the current box text, so an extension already changed by a
                 // format button is carried over.
                 s.FileName = txtFileName_urls.Text;
@@ -388,8 +388,8 @@ namespace WebDataExtractor
             // "3:45:12 PM" becomes "3_45_12".
             string str_Time = DateTime.Now.ToLongTimeString();
             str_Time = str_Time.Replace(':', '_');
-            str_Time = str_Time.Replace("PM", "").Trim().ToString();
-            str_Time = str_Time.Replace("AM", "").Trim().ToString();
+            str_Time = str_Time.Replace("PM", "").Trim();
+            str_Time = str_Time.Replace("AM", "").Trim();
             // GetDirectoryName of the startup path yields its parent: with a startup path of
             // C:\App\bin, the result is C:\App\URLs_3_45_12.txt.
             MselectedPath = System.IO.Path.GetDirectoryName(Application.StartupPath)  + "\\URLs_" + str_Time + ".txt";

@@ -105,8 +105,8 @@ namespace WebDataExtractor
             // culture's long time format.
             string fImport = DateTime.Now.ToLongTimeString();
             fImport = fImport.Replace(':', '_');
-            fImport = fImport.Replace("PM", "").Trim().ToString();
-            fImport = fImport.Replace("AM", "").Trim().ToString();
+            fImport = fImport.Replace("PM", "").Trim();
+            fImport = fImport.Replace("AM", "").Trim();
 
                // GetDirectoryName of StartupPath is the folder above the program's folder, e.g.
                // "C:\Apps\Extractor" gives "C:\Apps\Faxes_3_05_09.txt"; the .txt ending matches

@@ -39,8 +39,8 @@ namespace WebDataExtractor
         {
             string time = DateTime.Now.ToLongTimeString();
             time = time.Replace(':', '_');
-            time = time.Replace("PM", "").Trim().ToString();
-            time = time.Replace("AM", "").Trim().ToString();
+            time = time.Replace("PM", "").Trim();
+            time = time.Replace("AM", "").Trim();
             // GetDirectoryName of the startup path yields its parent folder, so the default file
             // sits one level above the executable's folder. Example: a long time of "3:45:10 PM"
             // becomes "3_45_10", giving "Metatags_3_45_10.txt".
