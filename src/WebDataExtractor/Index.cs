@@ -33,7 +33,6 @@ namespace WebDataExtractor
 	// The main class that performs the indexing 
 	public class Index
 	{
-		#region Added fields
 		public  string											text;
 		public  string											Alias;
 		/// <summary>
@@ -45,7 +44,6 @@ namespace WebDataExtractor
 		/// Overwritten from the Keyword setting each time WebMetadata starts.
 		/// </summary>
 		public  string											query;
-		#endregion
 		// the hashtable of words we found, each entry is keyed by the word, and containing a StringCollection 
 		// of URLs containing that word
 		public Hashtable										m_Words				= new Hashtable(40000);

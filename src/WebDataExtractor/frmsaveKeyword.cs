@@ -30,10 +30,10 @@ namespace WebDataExtractor
 		public static bool domain;
 		public static string Kpath;
 		/// <summary>
-		/// str1 carries the chosen path from the Save click to FormClosing, which copies it into
+		/// chosenPath carries the chosen path from the Save click to FormClosing, which copies it into
 		/// Kpath.
 		/// </summary>
-		string str1;
+		string chosenPath;
 		public frmsaveKeyword()
 		{
 			
@@ -148,37 +148,37 @@ namespace WebDataExtractor
 		/// <param name="e"></param>
 		private void btnSave_keyword_Click(object sender, EventArgs e)
 		{
-			str1 = filenametxtbox_keyword.Text;
+			chosenPath = filenametxtbox_keyword.Text;
 			// Each branch swaps the file name's extension for the format's, or adds it when the
 			// name has none, e.g. "C:\out\list.txt" with Text(CSV) becomes "C:\out\list.csv".
 			if (rdbtnText_keyword.Checked)
 			{
-				str1 = Path.ChangeExtension(str1, ".csv");
-				Kpath = str1;
+				chosenPath = Path.ChangeExtension(chosenPath, ".csv");
+				Kpath = chosenPath;
 			}
 			else if (rdbtnTextALL_keyword.Checked)
 			{
-				str1 = Path.ChangeExtension(str1, ".txt");
-				Kpath = str1;
+				chosenPath = Path.ChangeExtension(chosenPath, ".txt");
+				Kpath = chosenPath;
 			}
 			else if (rdbtnHTML_keyword.Checked)
 			{
-				str1 = Path.ChangeExtension(str1, ".htm");
-				Kpath = str1;
+				chosenPath = Path.ChangeExtension(chosenPath, ".htm");
+				Kpath = chosenPath;
 			}
 			else if (rdbtnExcel_keyword.Checked)
 			{
-				str1 = Path.ChangeExtension(str1, ".xls");
-				Kpath = str1;
+				chosenPath = Path.ChangeExtension(chosenPath, ".xls");
+				Kpath = chosenPath;
 			}
 			else if (rdbtndoc_keyword.Checked)
 			{
-				// Kpath is not set in this branch; FormClosing copies str1 into it.
-				str1 = Path.ChangeExtension(str1, ".rtf");
+				// Kpath is not set in this branch; FormClosing copies chosenPath into it.
+				chosenPath = Path.ChangeExtension(chosenPath, ".rtf");
 			}
 			else
 			{
-				Kpath = str1;
+				Kpath = chosenPath;
 			}
 			DialogResult = DialogResult.OK;
 			this.Close();
@@ -190,7 +190,7 @@ namespace WebDataExtractor
 		/// </summary>
 		private void frmsaveKeyword_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			Kpath = str1;
+			Kpath = chosenPath;
 			if (rdbtnLine_keyword.Checked)
 			{
 				tab = "\n";

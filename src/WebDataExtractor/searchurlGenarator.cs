@@ -43,7 +43,7 @@ namespace WebDataExtractor
         /// ("&amp;num=100", "&amp;start=100", "&amp;b=100", "&amp;first=100"). Changing this value
         /// or its formatting stops those replacements from matching.
         /// </summary>
-        decimal _itemsPerPage = (decimal)100;
+        decimal _itemsPerPage = 100;
         
         /// <summary>
         /// SearchNext passes this to Search, and nothing in this class changes it from 0.
