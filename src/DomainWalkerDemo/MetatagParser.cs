@@ -39,7 +39,7 @@ namespace DomainWalkerDemo
                 r2 = new Regex(
                   @"(?<name>\b(\w|-)+\b)\s*=\s*(""(?<value>[^""]*)""|'(?<value>[^']*)'|(?<value>[^""'<> ]+)\s*)+",
                   RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture);
-                foreach (Match m2 in r2.Matches(m.Value.ToString()))
+                foreach (Match m2 in r2.Matches(m.Value))
                 {
 
                     if ("http-equiv" == m2.Groups["name"].ToString().ToLower())

@@ -337,8 +337,8 @@ namespace WebDataExtractor
 				// otherwise the whole page is.
 				if(match.Success)
 				{
-					entireMatch = match.Value.ToString();
-					HTMLText = match.Value.ToString();
+					entireMatch = match.Value;
+					HTMLText = match.Value;
 					endPos = match.Index+match.Length;
 				}
 					
@@ -365,12 +365,12 @@ namespace WebDataExtractor
 						if(index > 0)
 						{
 							href1=href1.Remove(href1.IndexOfAny(charSet));
-							SC.Add(href1.ToString());
+							SC.Add(href1);
 						}
 						else
 						{
 							if(href1.StartsWith("http://"))
-								SC.Add(href1.ToString());
+								SC.Add(href1);
 						}
 					}
 					catch(Exception)
@@ -407,7 +407,7 @@ namespace WebDataExtractor
 						Match matchResTags=regexResourceTags.Match(htmlResults);
 						if(matchResTags.Success)
 						{
-							url=matchResTags.Value.ToString();
+							url=matchResTags.Value;
 							arr.Add(url);
 						}
 						string tiltlehtmlString=matche.Value;

@@ -279,7 +279,7 @@ namespace WebDataExtractor
                     // sc and sc1, and the positions in the three collections need not line up.
                     if (m.Success)
                     {
-                        url = m.Value.ToString();
+                        url = m.Value;
                         arr.Add(url);
                     }
 
@@ -371,7 +371,7 @@ namespace WebDataExtractor
                     Match m = p.Match(match2);
                     if (m.Success)
                     {
-                        url = m.Value.ToString();
+                        url = m.Value;
                         SearchList.Add(url);
                     }
 
@@ -431,7 +431,7 @@ namespace WebDataExtractor
                     Match firstMatch = pattern.Match(link);
                     if (firstMatch.Success)
                     {
-                        url = firstMatch.Value.ToString();
+                        url = firstMatch.Value;
                         searchYahoo.Add(url);
                     }
                     
@@ -534,7 +534,7 @@ namespace WebDataExtractor
                     Match firstMatch = pattern.Match(link);
                     if (firstMatch.Success)
                     {
-                        url = firstMatch.Value.ToString();
+                        url = firstMatch.Value;
                         strCollection.Add(url);
                     }
 

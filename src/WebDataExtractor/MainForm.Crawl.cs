@@ -576,7 +576,7 @@ namespace WebDataExtractor
 			{
 				try
 				{
-					MainForm.SesessionDelegate sesdel = new SesessionDelegate(sessionText);
+					MainForm.SessionDelegate sesdel = new SessionDelegate(sessionText);
 					// m_GoEvent is recreated in the unsignaled, manual-reset state on every set.
 					m_GoEvent = new EventWaitHandle(false, EventResetMode.ManualReset);
 

@@ -783,7 +783,7 @@ namespace WebDataExtractor
                                 // line endings all become CRLF without doubling.
                                 m_strContent = m_strContent.Replace("\r\n", "\n");
                                 m_strContent = m_strContent.Replace("\n", "\r\n");
-                                m_strContent = m_strContent.ToString().Trim();
+                                m_strContent = m_strContent.Trim();
 
                                 TimeSpan TS = DateTime.Now - startTime;
                                 double speed = -1;

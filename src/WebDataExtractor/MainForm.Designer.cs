@@ -90,7 +90,7 @@ namespace WebDataExtractor
             this.colMetaTagBody = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tpEmails = new System.Windows.Forms.TabPage();
             this.gridEmail = new System.Windows.Forms.DataGridView();
-            this.col_Emai_Emaill = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_Email_Emails = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colEmailUrl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colEmailAlias = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colEmailDomain = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -577,7 +577,7 @@ namespace WebDataExtractor
             // gridEmail
             //
             this.gridEmail.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                this.col_Emai_Emaill,
+                this.col_Email_Emails,
                 this.colEmailUrl,
                 this.colEmailAlias,
                 this.colEmailDomain,
@@ -589,10 +589,10 @@ namespace WebDataExtractor
             this.gridEmail.TabIndex = 0;
             this.gridEmail.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridEmail_CellContentClick);
             //
-            // col_Emai_Emaill
+            // col_Email_Emails
             //
-            this.col_Emai_Emaill.HeaderText = "Email";
-            this.col_Emai_Emaill.Name = "col_Emai_Emaill";
+            this.col_Email_Emails.HeaderText = "Email";
+            this.col_Email_Emails.Name = "col_Email_Emails";
             //
             // colEmailUrl
             //
@@ -940,7 +940,7 @@ namespace WebDataExtractor
         private System.Windows.Forms.DataGridViewTextBoxColumn colMetaTagBody;
         private System.Windows.Forms.TabPage tpEmails;
         private System.Windows.Forms.DataGridView gridEmail;
-        private System.Windows.Forms.DataGridViewTextBoxColumn col_Emai_Emaill;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_Email_Emails;
         private System.Windows.Forms.DataGridViewTextBoxColumn colEmailUrl;
         private System.Windows.Forms.DataGridViewTextBoxColumn colEmailAlias;
         private System.Windows.Forms.DataGridViewTextBoxColumn colEmailDomain;

@@ -663,9 +663,9 @@ namespace WebDataExtractor
         /// Appends one row to gridSesion; the six values fill the grid's columns in this order, so
         /// the Action text lands in column index 2.
         /// </summary>
-        private void sessionText(string Id, string Depth, string Action, string URL, string Bytes, string Persantage)
+        private void sessionText(string Id, string Depth, string Action, string URL, string Bytes, string Percentage)
         {
-            this.gridSesion.Rows.Add(Id, Depth, Action, URL, Bytes, Persantage);
+            this.gridSesion.Rows.Add(Id, Depth, Action, URL, Bytes, Percentage);
         }
 
 

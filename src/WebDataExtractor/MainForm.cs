@@ -177,7 +177,7 @@ namespace WebDataExtractor
 
         #endregion
 
-        public delegate void SesessionDelegate(string Id, string Depth, string Action, string URL, string Bytes, string Persantage);
+        public delegate void SessionDelegate(string Id, string Depth, string Action, string URL, string Bytes, string Percentage);
 
         public void GetEmailTags(string content, Uri url)
         {
@@ -855,7 +855,7 @@ namespace WebDataExtractor
 							// UriFormatException, which the catch swallows, so OpenWebUrl is not
 							// reached.
 							gotoURL=gotoURL.Replace("///","//");
-							Uri goToRRRU = new Uri(gotoURL);
+							new Uri(gotoURL);
 							OpenWebUrl(gotoURL);
 						}
 					}
@@ -1135,11 +1135,11 @@ namespace WebDataExtractor
 				{
 					if(gridEmail.SortOrder.ToString()=="Ascending")
 					{ 
-						gridEmail.Sort(col_Emai_Emaill,ListSortDirection.Descending); 
+						gridEmail.Sort(col_Email_Emails,ListSortDirection.Descending); 
 					}
 					else
 					{
-						gridEmail.Sort(col_Emai_Emaill,ListSortDirection.Ascending); 
+						gridEmail.Sort(col_Email_Emails,ListSortDirection.Ascending); 
 					}
 				}
 			}
